@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using a0Lib;
 
 namespace ServoDriverRS232
 {

@@ -3,7 +3,7 @@ using ServoDriverRS232.Properties;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using UpgradeOnlineManager;
+using static ServoDriverRS232.UpgradeOnlineManager;
 
 namespace ServoDriverRS232
 {

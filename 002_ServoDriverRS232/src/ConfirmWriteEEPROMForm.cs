@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ServoDriverRS232.ParameterFileManager;
 using ServoDriverRS232.Properties;
 
 namespace ServoDriverRS232

@@ -1,10 +1,8 @@
 using ServoDriverRS232;
 using System.Xml.Serialization;
-using ServoDriverRS232.ParameterFileManager;
 using ServoDriverRS232.Properties;
 using System.Windows.Forms;
 using System.Windows;
-using a0Lib;
 
 namespace ServoDriverRS232
 {

@@ -1,4 +1,3 @@
-using a0Lib;
 namespace ServoDriverRS232
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ServoDriverRS232.Entities.MotorModelConfig;
 
 namespace ServoDriverRS232
 {

@@ -9,7 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar;
-using ServoDriverProtocol.DataBlock;
+using DevComponents.DotNetBar.Controls;
 using System.IO;
 using ServoDriverRS232.Properties;
 

@@ -8,6 +8,8 @@ namespace ServoDriverRS232
         /// 下拉列表
         COMBO,
         /// 滚动条
-        SPIN
+        SPIN,
+        /// 上下调节
+        UPDOWN
     }
 }

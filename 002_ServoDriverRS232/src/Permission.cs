@@ -9,6 +9,7 @@ namespace ServoDriverRS232
         /// Order matters: Developer is the highest level and is checked by UserToDevelop.
         /// </summary>
         Normal,
+        Customer,
         Market,
         Producer,
         Developer

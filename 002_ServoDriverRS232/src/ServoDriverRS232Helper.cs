@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
-using UpholsterySewingProgram.Interfaces;
 using ServoDriverRS232;
 using System.Collections.Specialized;
-using UpholsterySewingProgram.MyCommon;
 using System.Windows.Forms;
-using UpholsterySewingProgramDriver;
-using UpholsterySewingProgram;
 
 namespace ServoDriverRS232
 {

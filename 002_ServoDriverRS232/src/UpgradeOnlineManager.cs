@@ -4,7 +4,7 @@ using System.IO;
 
 namespace ServoDriverRS232
 {
-    public class UpgradeOnlineManager
+    public partial class UpgradeOnlineManager
     {
         public HwUpdateGrade UpdateGrade;
         public int TotalLenth;
@@ -141,7 +141,12 @@ namespace ServoDriverRS232
             Start,
             Erasing,
             FileSending,
-            Finish
+            Finish,
+            /// <summary>
+            /// 未开始升级
+            /// </summary>
+            Idle,
+            None = Idle
         }
 
         private UpgradeHardwareProgramDataBlock uhpd=new UpgradeHardwareProgramDataBlock();

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
+using ServoDriverRS232.Properties;
 using System.Threading;
 using System.Xml.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,0 +1,9 @@
+namespace ServoDriverRS232
+{
+    partial class WaveForm
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace ServoDriverRS232.Tests
+{
+    /// <summary>
+    /// Base of the tests that run the program's classes: the program finds Standard\ and User\ by
+    /// appending to AppDomain.BaseDirectory, which in the test host lacks the trailing separator
+    /// that it has when the program runs.
+    /// </summary>
+    public abstract class DriveTest
+    {
+        static DriveTest()
+        {
+            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            if (!baseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                // Mono keeps the base directory in the domain's own setup object.
+                object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(AppDomain.CurrentDomain, null);
+                ((AppDomainSetup)setup).ApplicationBase = baseDirectory + Path.DirectorySeparatorChar;
+            }
+        }
+    }
+}
