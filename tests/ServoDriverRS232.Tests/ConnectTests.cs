@@ -3,16 +3,50 @@ using Xunit;
 
 namespace ServoDriverRS232.Tests
 {
+    /// <summary>
+    /// Connect and disconnect through USBConnectManager against the stand-in drive.
+    /// </summary>
     public class ConnectTests : DriveTest
     {
         [Fact]
         public void ConnectReadsTheParameterTable()
         {
-            Assert.True(USBConnectManager.GetInstance().ConnectionTest(1));
-            Assert.True(USBConnectManager.GetInstance().StartConnect(1));
-            Kernel.RefreshInstance();
-            Assert.True(Kernel.Instance.ParameterManager.SetFactorySetting());
-            Assert.True(Kernel.Instance.ParameterManager.LoadFromServoDriver());
+            Connect();
+
+            var table = Kernel.Instance.ParameterManager.SystemParameterData.ParameterEntries;
+            Assert.Contains(table, pe => pe.Assortment == 6 && pe.No == 7 && pe.Value == 270);
+            Assert.True(USBConnectManager.GetInstance().ConnectStatus);
+            Assert.Equal("0P", LanguageManager.CurrentServoType);
+        }
+
+        [Fact]
+        public void DisconnectRaisesTheChangeAndClosesTheLink()
+        {
+            Connect();
+            bool? reported = null;
+            USBConnectManager.UsbConnectStatusChangeDelegate handler = connected => reported = connected;
+            USBConnectManager.GetInstance().UsbConnectChange += handler;
+            try
+            {
+                USBConnectManager.GetInstance().DisConnect();
+            }
+            finally
+            {
+                USBConnectManager.GetInstance().UsbConnectChange -= handler;
+            }
+
+            Assert.False(reported);
+            Assert.False(USBConnectManager.GetInstance().ConnectStatus);
+            Assert.False(USBCommunicate.IsOpen);
+        }
+
+        [Fact]
+        public void ConnectingToADeviceThatIsNotThereFails()
+        {
+            USBConnectManager.GetInstance().DisConnect();
+
+            Assert.False(USBConnectManager.GetInstance().ConnectionTest(2));
+            Assert.False(USBCommunicate.IsOpen);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Xunit;
 
 namespace ServoDriverRS232.Tests
 {
@@ -21,6 +22,18 @@ namespace ServoDriverRS232.Tests
                     .GetValue(AppDomain.CurrentDomain, null);
                 ((AppDomainSetup)setup).ApplicationBase = baseDirectory + Path.DirectorySeparatorChar;
             }
+        }
+
+        /// <summary>
+        /// Connects to the stand-in drive as MainForm does and reads the parameter table.
+        /// </summary>
+        protected static void Connect()
+        {
+            Assert.True(USBConnectManager.GetInstance().ConnectionTest(1));
+            Assert.True(USBConnectManager.GetInstance().StartConnect(1));
+            Kernel.RefreshInstance();
+            Assert.True(Kernel.Instance.ParameterManager.SetFactorySetting());
+            Assert.True(Kernel.Instance.ParameterManager.LoadFromServoDriver());
         }
     }
 }
