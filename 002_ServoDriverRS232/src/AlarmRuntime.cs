@@ -66,6 +66,9 @@ namespace ServoDriverRS232
                 }
                 // 查询该报警对应的资料模型
                 AlarmDetails alarmDetails = AlarmDetailsDatabase.Database.FirstOrDefault(d => d.Major == alarmDataBlock.Major && d.Minor == alarmDataBlock.Minor);
+                // Cleared first: the list never holds more than one runtime alarm, and it empties
+                // when the drive reports none (0.0) or a code the catalogue lacks.
+                AlarmRecords.Clear();
                 // 增加该报警到列表
                 if (alarmDetails != null)
                 {
@@ -75,8 +78,6 @@ namespace ServoDriverRS232
                     alarmRecord.AlarmNumber = alarmIndex++;
                     alarmRecord.Timestamp = DateTime.Now;
                     alarmRecord.AlarmDetails = alarmDetails;
-                    // Cleared before adding so the list never holds more than one runtime alarm.
-                    AlarmRecords.Clear();
                     AlarmRecords.Add(alarmRecord);
                 }
                 return true;
