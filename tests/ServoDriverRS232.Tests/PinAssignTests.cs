@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using ServoDriverRS232;
+using Xunit;
+
+namespace ServoDriverRS232.Tests
+{
+    /// <summary>
+    /// Pin assignment through Kernel's PinAssignManagement and InSignalConfigForm, as PinAssignForm
+    /// joins them, against the stand-in drive.
+    /// </summary>
+    public class PinAssignTests : DriveTest
+    {
+        [Fact]
+        public void ReadingTheAssignmentDecodesEachModeAndItsContact()
+        {
+            Connect();
+            MonitorTests.SetPinParameter(2, 0x83 | 0x11 << 8 | 0xD3 << 16);   // SI3
+            MonitorTests.SetPinParameter(11, 0x02);                         // SO2
+            MonitorTests.SetPinParameter(12, 0x02);                         // SO3
+
+            PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
+            Assert.True(pins.ReadConfigData());
+
+            InputPinEntry si3 = pins.InputPinEntries[2];
+            Assert.Equal(("SRV-ON", PinALogicalMode.B_CONNECT), (si3.PositionModeSignal.Sign, si3.PositionModeSignal.ALogical));
+            Assert.Equal(("ZEROSPD", PinALogicalMode.A_CONNECT), (si3.SpeedModeSignal.Sign, si3.SpeedModeSignal.ALogical));
+            Assert.Equal(("TC-SIGN", PinALogicalMode.ALL_INACTIVE), (si3.TorqueModeSignal.Sign, si3.TorqueModeSignal.ALogical));
+            Assert.StartsWith("SRV-ON", si3.PosModeSignalText);
+            // The same code reads as A contact on SO2 and, inverted on this drive type, as B on SO3.
+            Assert.True(pins.OutputPinEntries[1].PositionModeSignal.ALogical);
+            Assert.False(pins.OutputPinEntries[2].PositionModeSignal.ALogical);
+            Assert.NotEqual(pins.OutputPinEntries[1].PosModeSignalText, pins.OutputPinEntries[2].PosModeSignalText);
+        }
+
+        [Fact]
+        public void AChangedInputPinIsWrittenAndReadBack()
+        {
+            Connect();
+            MonitorTests.SetPinParameter(4, 0);
+            PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
+            Assert.True(pins.ReadConfigData());
+
+            InputPinEntry si5 = pins.InputPinEntries[4];
+            si5.PositionModeSignal = pins.InputPinList.Single(d => d.Sign == "A-CLR").ShallowCopy();
+            si5.PositionModeSignal.ALogical = PinALogicalMode.B_CONNECT;
+            si5.SpeedModeSignal = pins.InputPinList.Single(d => d.Sign == "GAIN").ShallowCopy();
+            Assert.True(si5.WriteConfigData(pins.InputPinList));
+
+            InputPinEntry readBack = new PinAssignManagement().InputPinEntries[4];
+            Assert.Equal(("A-CLR", PinALogicalMode.B_CONNECT), (readBack.PositionModeSignal.Sign, readBack.PositionModeSignal.ALogical));
+            Assert.Equal("GAIN", readBack.SpeedModeSignal.Sign);
+            Assert.Equal(IoSignal.InvalidValue, readBack.TorqueModeSignal.OrgValue);
+        }
+
+        [Fact]
+        public void ASignalHeldByAnotherPinIsRefused()
+        {
+            Connect();
+            MonitorTests.SetPinParameter(0, 0x03);   // SI1: SRV-ON in position mode
+            MonitorTests.SetPinParameter(1, 0);
+            PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
+            Assert.True(pins.ReadConfigData());
+            pins.SelectedInputPin = pins.InputPinEntries[1];
+
+            using (var form = new InSignalConfigForm())
+            {
+                form.Show();
+                try
+                {
+                    var grid = (MultiSelectGrid)typeof(InSignalConfigForm).GetField("dgvPinInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Func<bool> check = () => (bool)typeof(InSignalConfigForm).GetMethod("InSignalConfigCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                    grid.multiSelectedCells[0] = pins.InputPinList.FindIndex(d => d.Sign == "SRV-ON");
+                    Assert.False(check());
+                    string message = (string)typeof(InSignalConfigForm).GetField("pinAssignErrorInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Contains("SI1", message);
+                    Assert.Contains("SRV-ON", message);
+
+                    grid.multiSelectedCells[0] = pins.InputPinList.FindIndex(d => d.Sign == "POT");
+                    Assert.True(check());
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+    }
+}
