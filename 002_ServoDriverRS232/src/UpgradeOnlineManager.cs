@@ -30,6 +30,11 @@ namespace ServoDriverRS232
             {
                 return HardwareUpdateStatus.InvalidFile;
             }
+            // The link is closed after each image, so a second image (FPGA after DSP) opens it again.
+            if (!USBCommunicate.IsOpen && !USBCommunicate.Open())
+            {
+                return HardwareUpdateStatus.InvalidChanel;
+            }
             int count = 0;
             UpgradeHardwareProgramDataBlock uhpd = this.uhpd;
             bool lockTaken = false;
@@ -102,7 +107,7 @@ namespace ServoDriverRS232
 
         /// <summary>
         /// Decodes ASCII hex pairs into outBuffer, and rejects a file whose length is not a
-        /// multiple of 32.
+        /// multiple of 32 or that holds a character that is not a hex digit.
         /// </summary>
         private bool GetFileData(string path, byte[] outBuffer)
         {
@@ -117,9 +122,12 @@ namespace ServoDriverRS232
             for (int i = 0; i < hexFile.Length; i = i + 2)
             {
                 string ss = System.Text.Encoding.ASCII.GetString(data, i, 2);
-                // A character that is not a hex digit makes Convert.ToByte throw, and the upgrade
-                // does not catch it.
-                byte value = Convert.ToByte(ss, 16);
+                byte value;
+                if (!byte.TryParse(ss, System.Globalization.NumberStyles.AllowHexSpecifier, null, out value))
+                {
+                    hexFile.Close();
+                    return false;
+                }
                 outBuffer[i / 2] = value;
             }
             hexFile.Close();

@@ -11,7 +11,9 @@
  * The drive keeps what is written (parameters, address map, outputs, masks, axis address, serial
  * numbers, trial-run settings), reports 720 hours left on the registration read 0x61, simulates
  * a jog (speed ramp, position), waveform capture and an
- * FFT spectrum with a resonance, and always refuses registration (error bit 7).
+ * FFT spectrum with a resonance, and always refuses registration (error bit 7). Firmware frames
+ * 0x20 take flash time: the first frame of an image (after an open or for the other chip) erases
+ * for 1.5 s, each further frame programs for 3 ms; SI_Write returns when the drive is done.
  *
  * Environment, read at SI_Open (a value that changed since the last open is applied then):
  *   SIUSBXP_DEVICES  device count reported by SI_GetNumDevices (default 1, at most 8; read each call)
@@ -64,7 +66,7 @@ static struct {
     uint16_t make; int16_t date, number; char dname[20];
     int16_t myear, mnumber; uint8_t mmonth; char mname[20];
     int force_en; int16_t force_mask;
-    int enc_cleared;
+    int enc_cleared, upg_flag;
     double t902;
     /* trial run: parameters, servo, motion segment from t0 (p0, v0) towards vt at acc rpm/s */
     int32_t trp[16]; int servo, moving, paused; double t0, p0, v0, vt, acc, saved_vt, stop_at; int stop_dir;
@@ -78,7 +80,7 @@ static struct {
 static const uint8_t *rq;
 static int rp, pos, reply_m;
 static uint8_t cmd, pl[256];
-static double now;
+static double now, busy;   /* busy: seconds the drive takes for the frame being handled */
 
 static int g8(void) { return rq[rp++]; }
 static int16_t g16(void) { int v = g8(); return (int16_t)(v | g8() << 8); }
@@ -325,6 +327,7 @@ static int h_encoder(void)
 }
 
 static int h_adjust(void) { p8(1); return 0; }
+static int h_upgrade(void) { int flag = g8(); busy = flag != S.upg_flag ? 1.5 : 0.003; S.upg_flag = flag; return 0; }
 
 static int h_prm_read(void) { int c = g8(); p32(prm(c, g8())->val); return 0; }
 static int h_prm_write(void) { int c = g8(), n = g8(); prm_set(c, n, g32()); return 0; }
@@ -429,7 +432,7 @@ static int h_port_in(void) { p8(phys_out()); return 0; }   /* the board reads th
 
 /* command, request N, reply M (payload + error byte), handler (NULL: plain acknowledgement) */
 static const struct { uint8_t cmd, n, m; int (*h)(void); } table[] = {
-    { 0x10, 0, 7, h_version },    { 0x20, 194, 1, NULL },       { 0x40, 0, 5, h_axis_get },
+    { 0x10, 0, 7, h_version },    { 0x20, 194, 1, h_upgrade },  { 0x40, 0, 5, h_axis_get },
     { 0x50, 0, 27, h_drive },     { 0x60, 0, 26, h_motor },
     { 0x01, 12, 1, h_mask_set },  { 0x11, 0, 13, h_mask_get },  { 0x21, 37, 1, h_motor_sn },
     { 0x31, 22, 1, h_drive_sn },  { 0x41, 20, 1, h_register },  { 0x51, 4, 1, h_axis_set },
@@ -552,6 +555,7 @@ int SI_Open(DWORD num, HANDLE *handle)
         if (!S.ready) init_rig();
         now = clock_s();
         apply_env();
+        S.upg_flag = -1;
         dev[num].open = 1; dev[num].qlen = 0;
         *handle = &dev[num];
     }
@@ -594,17 +598,24 @@ int SI_FlushBuffers(HANDLE handle, uint8_t flushTransmit, uint8_t flushReceive)
 int SI_Write(HANDLE handle, void *buffer, DWORD count, DWORD *written, void *overlapped)
 {
     int status = SI_SUCCESS;
+    double wait = 0;
     (void)overlapped;
     if (!buffer || !written) return SI_INVALID_PARAMETER;
     pthread_mutex_lock(&mtx);
     Dev *d = dev_of(handle);
     if (!d) status = SI_INVALID_HANDLE;
     else {
+        busy = 0;
         handle_frame(d, buffer, (int)count);
+        wait = busy;
         *written = count;
         pthread_cond_broadcast(&cond);
     }
     pthread_mutex_unlock(&mtx);
+    if (wait > 0) {
+        struct timespec ts = { (time_t)wait, (long)((wait - (long)wait) * 1e9) };
+        nanosleep(&ts, NULL);
+    }
     return status;
 }
 
