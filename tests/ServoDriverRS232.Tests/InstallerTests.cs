@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using Install;
 using Xunit;
@@ -7,24 +6,11 @@ using Xunit;
 namespace ServoDriverRS232.Tests
 {
     /// <summary>
-    /// The installer's after-install step against the stand-in USBXpress driver installer.
+    /// The installer's after-install step, run by the install tool stand-in against the stand-in
+    /// USBXpress driver installer.
     /// </summary>
     public class InstallerTests
     {
-        /// <summary>
-        /// Runs the install as Mono's install tool does: it raises the events itself, because Mono's
-        /// Installer.Install does not.
-        /// </summary>
-        private class InstallHost : MelnonexInstaller
-        {
-            public void RunInstall(IDictionary state)
-            {
-                this.OnBeforeInstall(state);
-                this.Install(state);
-                this.OnAfterInstall(state);
-            }
-        }
-
         /// <summary>
         /// A target folder holding Driver/USBXpressInstaller.exe, the stand-in built beside the tests.
         /// </summary>
@@ -43,12 +29,9 @@ namespace ServoDriverRS232.Tests
         public void AfterInstallRunsTheDriverInstallerAndWaitsForIt(string ending)
         {
             string folder = TargetFolder();
-            InstallHost installer = new InstallHost();
-            installer.Context = new System.Configuration.Install.InstallContext();
-            installer.Context.Parameters["targetdir"] = folder + ending;
+            int result = InstallUtil.Program.Main(new[] { "/targetdir=" + folder + ending, typeof(MelnonexInstaller).Assembly.Location });
 
-            installer.RunInstall(new Hashtable());
-
+            Assert.Equal(0, result);
             // The stand-in writes its record just before it exits.
             Assert.True(File.Exists(Path.Combine(folder, "Driver", "USBXpressInstaller.log")));
             Directory.Delete(folder, true);
