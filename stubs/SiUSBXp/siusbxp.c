@@ -67,7 +67,7 @@ static struct {
     int enc_cleared;
     double t902;
     /* trial run: parameters, servo, motion segment from t0 (p0, v0) towards vt at acc rpm/s */
-    int32_t trp[16]; int servo, moving, paused; double t0, p0, v0, vt, acc, saved_vt, stop_at; int stop_dir;
+    int32_t trp[16]; int servo, moving, paused, ranging; double t0, p0, v0, vt, acc, saved_vt, stop_at; int stop_dir;
     /* waveform: up to 4 slots (address, part 0 = 16 bit, 1 = low half, 2 = high half) */
     int wrun, wslots; double wnext, wperiod; int32_t saddr[4]; int spart[4], sact[4];
     /* fixture board */
@@ -190,6 +190,7 @@ static void sim_update(void)
     if (!S.moving) return;
     motion(now, &v, &p, &a);
     if (S.stop_dir && (p - S.stop_at) * S.stop_dir >= 0) halt(S.stop_at);
+    else if (S.ranging) { if (p > S.trp[15]) S.trp[15] = rnd(p); if (p < S.trp[14]) S.trp[14] = rnd(p); }   /* range jog: min/max follow */
     else if (S.trp[15] > S.trp[14] && (p > S.trp[15] || p < S.trp[14])) halt(p > S.trp[15] ? S.trp[15] : S.trp[14]);
 }
 
@@ -280,6 +281,7 @@ static int h_state_io(void)
 }
 
 static int h_tr_param(void) { int n = g8(); int32_t v = g32(); if (n < 16) S.trp[n] = v; return 0; }
+static int h_tr_open(void) { if (g8() == 1) S.trp[14] = S.trp[15] = position(); return 0; }   /* 0x33 open: new range */
 static int h_tr_state(void) { p8(S.moving); p32(S.trp[14]); p32(position()); p32(S.trp[15]); return 0; }
 
 static int h_tr_cmd(void)
@@ -296,7 +298,8 @@ static int h_tr_cmd(void)
     if (!S.servo) return 0;   /* motion needs the servo enabled */
     if (c == 12) { if (S.moving && !S.paused) { S.saved_vt = S.vt; S.paused = 1; drive_to(0, S.stop_at, S.stop_dir); } return 0; }
     if (c == 14) { if (S.paused) { S.paused = 0; drive_to(S.saved_vt, S.stop_at, S.stop_dir); } return 0; }
-    if (c >= 2 && c <= 7) drive_to(sign * S.trp[4], 0, 0);
+    S.ranging = c == 2 || c == 3;   /* range-page jog at trial parameter 0, the others at 4 */
+    if (c >= 2 && c <= 7) drive_to(sign * S.trp[S.ranging ? 0 : 4], 0, 0);
     else if (c >= 8 && c <= 11) drive_to(sign * S.trp[5], p + sign * S.trp[2], sign);
     else if (c == 13) drive_to(p > 0 ? -S.trp[6] : S.trp[6], 0, p > 0 ? -1 : 1);
     else return 0;
@@ -441,7 +444,7 @@ static const struct { uint8_t cmd, n, m; int (*h)(void); } table[] = {
     { 0x92, 3, 1, h_force },      { 0xA2, 0, 15, h_state_io },  { 0xB2, 0, 5, h_analog },
     { 0xC2, 0, 11, NULL },        { 0xD2, 0, 11, NULL },        { 0xE2, 0, 9, h_pulse_sum },
     { 0x03, 5, 1, h_tr_param },   { 0x13, 0, 14, h_tr_state },  { 0x23, 1, 1, h_tr_cmd },
-    { 0x33, 1, 1, NULL },         { 0x04, 2, 5, h_gain },       { 0x14, 0, 5, h_freq },
+    { 0x33, 1, 1, h_tr_open },    { 0x04, 2, 5, h_gain },       { 0x14, 0, 5, h_freq },
     { 0x24, 5, 107, h_fft },      { 0x05, 1, 2, h_encoder },    { 0x06, 1, 2, h_adjust },
     { 0x07, 2, 5, h_prm_read },   { 0x17, 6, 1, h_prm_write },  { 0x27, 0, 1, NULL },
     { 0x37, 5, 5, h_addr_read },  { 0x47, 9, 1, h_addr_write }, { 0x57, 2, 5, h_prm_read },

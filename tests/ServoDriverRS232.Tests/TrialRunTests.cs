@@ -1,0 +1,65 @@
+using System.Threading;
+using ServoDriverRS232;
+using Xunit;
+
+namespace ServoDriverRS232.Tests
+{
+    /// <summary>
+    /// Trial run through TrialRunManager against the stand-in drive, as TestRunForm drives it.
+    /// </summary>
+    public class TrialRunTests : DriveTest
+    {
+        [Fact]
+        public void AJogMovesTheMotorAndTheRangeFollowsIt()
+        {
+            Connect();
+            TrialRunManager trial = Kernel.Instance.TrialRunManagement;
+            try
+            {
+                Assert.True(trial.ExcuteOperateCmd(OperateCommand.OpenTestRunForm));
+                Assert.True(trial.SetupRunParameter((int)TrialRunParameter.SpeedInRange, 100));
+                Assert.True(trial.ExcuteTrialCmd(TrialRunCommand.OpenServo));
+                Assert.True(trial.ReadRunState());
+                int start = trial.CurrentPulseValue;
+
+                Assert.True(trial.ExcuteTrialCmd(TrialRunCommand.JogPositive));
+                Thread.Sleep(300);
+                Assert.True(trial.ReadRunState());
+                Assert.True(trial.Moving);
+                Assert.True(trial.CurrentPulseValue > start);
+
+                Assert.True(trial.ExcuteTrialCmd(TrialRunCommand.Stop));
+                Assert.True(trial.ReadRunState());
+                Assert.False(trial.Moving);
+                Assert.Equal(start, trial.MinPulseValue);
+                Assert.True(trial.MaxPulseValue > start);
+            }
+            finally
+            {
+                trial.ExcuteTrialCmd(TrialRunCommand.CloseServo);
+                trial.ExcuteOperateCmd(OperateCommand.CloseTestRunForm);
+            }
+        }
+
+        [Fact]
+        public void PowerOnParameterOneIsReadAsMainFormChecksIt()
+        {
+            Connect();
+            ParameterEntry set = new ParameterEntry { Assortment = 0x09, No = 0x02, Value = 1 };
+            try
+            {
+                Assert.True(set.SendValue());
+
+                // MainForm.btnTestRun_Click refuses the trial run when this read gives 1.
+                ParameterEntry paraPowerOn = new ParameterEntry { Assortment = 0x09, No = 0x02 };
+                Assert.True(paraPowerOn.ReceiveValue());
+                Assert.Equal(0x01, paraPowerOn.Value);
+            }
+            finally
+            {
+                set.Value = 0;
+                set.SendValue();
+            }
+        }
+    }
+}
