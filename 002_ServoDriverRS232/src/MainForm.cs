@@ -703,7 +703,8 @@ namespace ServoDriverRS232
             string fileName = Path.Combine(StartupSettings.Help, help);
             if (File.Exists(fileName))
             {
-                Process.Start(fileName);
+                // Mono's shell execute on Linux does not hand documents to xdg-open, so it is called directly there.
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") : new ProcessStartInfo(fileName));
             }
         }
         #endregion
