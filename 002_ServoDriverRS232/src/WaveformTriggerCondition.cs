@@ -75,6 +75,14 @@ namespace ServoDriverRS232
 
         #region Define Function
         /// <summary>
+        /// 构造函数：采集点数缺省为一屏显示的点数 (为 0 时触发采集一开始就结束)
+        /// </summary>
+        public WaveformTriggerCondition()
+        {
+            this.Count = Properties.User.Default.WaveformMonitorCount;
+        }
+
+        /// <summary>
         /// 把触发条件发送到驱动器；未选择的项按 0 发送
         /// </summary>
         public bool Update()
