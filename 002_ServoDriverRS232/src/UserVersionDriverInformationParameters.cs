@@ -39,7 +39,8 @@ namespace ServoDriverRS232
                 //打开文件
                 UserDriverParameters.Clear();
                 XmlSerializer ser = new XmlSerializer(typeof(SystemParameterDt));
-                using (FileStream fstream = new FileStream(fileName, FileMode.Open))
+                // ParameterManager.LoadFromFile still holds the file open for writing when it calls this.
+                using (FileStream fstream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     SystemParameterDt sysParaData = new SystemParameterDt();
                     sysParaData = ser.Deserialize(fstream) as SystemParameterDt;

@@ -468,6 +468,7 @@ static void init_rig(void)
         if (n % 3 == 1) prm_def(2, n, 0, 1, 0);
         else prm_def(2, n, 50, 5000, 5000);
     }
+    for (int n = 0; n < 256; n++) par[11][n].prop = 0x20;   /* group 11, the internal set: special-user bit 5 */
     S.make = 0x0001; S.date = 2401; S.number = 1;
     memcpy(S.dname, "WSDV2R820PAA", 12);
     S.myear = 24; S.mmonth = 1; S.mnumber = 1;
