@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using ServoDriverRS232;
+using Xunit;
+
+namespace ServoDriverRS232.Tests
+{
+    /// <summary>
+    /// The parameter jobs through ParameterManager and ParameterContrast against the stand-in drive;
+    /// each test puts the drive back to its defaults.
+    /// </summary>
+    public class ParameterTests : DriveTest, IDisposable
+    {
+        private readonly string file = Path.GetTempFileName();
+
+        public ParameterTests()
+        {
+            Connect();
+        }
+
+        public void Dispose()
+        {
+            Kernel.Instance.ParameterManager.SetDefaultValue(false);
+            File.Delete(this.file);
+        }
+
+        private static ParameterManager Manager
+        {
+            get { return Kernel.Instance.ParameterManager; }
+        }
+
+        private static ParameterEntry Entry(int assortment, int no)
+        {
+            return Manager.SystemParameterData.ParameterEntries.Single(pe => pe.Assortment == assortment && pe.No == no);
+        }
+
+        [Fact]
+        public void LoadingFromTheDriveShowsItsValuesWithoutTheInternalGroup()
+        {
+            Assert.True(new ParameterEntry { Assortment = 6, No = 9, Value = 600 }.SendValue());
+
+            Assert.True(Manager.LoadFromServoDriver());
+
+            Assert.Equal(ParameterFromSource.ServoDriver, Manager.ParameterFromSource);
+            Assert.Equal(600, Entry(6, 9).Value);
+            Assert.DoesNotContain(Manager.SystemParameterData.ParameterEntries, pe => pe.Assortment == 11);
+        }
+
+        [Fact]
+        public void EditedValuesSentTogetherAreReadBack()
+        {
+            Entry(6, 8).Value = 300;
+            Entry(6, 9).Value = 500;
+
+            Assert.True(Manager.Send());
+            Assert.True(Manager.LoadFromServoDriver());
+
+            Assert.Equal(300, Entry(6, 8).Value);
+            Assert.Equal(500, Entry(6, 9).Value);
+        }
+
+        [Fact]
+        public void ASavedPmFileLoadsBackAndMaySendAtOnce()
+        {
+            Entry(6, 9).Value = 777;
+            Manager.Save(this.file);
+
+            Manager.LoadFromFactorySetting();
+            Assert.True(Manager.LoadFromFile(this.file));
+
+            Assert.Equal(ParameterFromSource.FileSetting, Manager.ParameterFromSource);
+            Assert.Equal(0, Manager.FormFileSign);
+            Assert.Equal(777, Entry(6, 9).Value);
+            Assert.Contains(Kernel.Instance.UserDriverParameterMessage.UserDriverParameters, pe => pe.Assortment == 11);
+        }
+
+        [Fact]
+        public void ComparingUserParametersWithAFileListsOnlyTheChangedRow()
+        {
+            Manager.Save(this.file);
+            Entry(6, 9).Value = 500;
+            ParameterContrast contrast = Kernel.Instance.ParameterContrast;
+
+            Assert.True(contrast.LoadFromUser(contrast.ParameterGroupsOne));
+            Assert.True(contrast.LoadFromFile(this.file, contrast.ParameterGroupsTwo));
+            Assert.True(contrast.ParameterContraster());
+
+            var row = new ParameterData();
+            row.SetParameterData(contrast.ContrastResults.Single());
+            Assert.Equal(new[] { 6, 9, 500, 480 }, new[] { row.Assortment, row.No, row.ValueOld, row.ValueNew });
+        }
+
+        [Fact]
+        public void ConversionAddsAParameterTheFileLacksWithItsDefault()
+        {
+            Entry(6, 9).Value = 500;
+            Manager.SystemParameterData.ParameterEntries.Remove(Entry(0, 4));
+            Manager.Save(this.file);
+            Manager.LoadFromFactorySetting();
+            Assert.True(Manager.LoadFromFile(this.file));
+            Assert.Equal(1, Manager.FormFileSign);
+
+            Assert.True(Manager.VersionConversion(true));
+
+            Assert.Equal(250, Entry(0, 4).Value);
+            Assert.Equal(500, Entry(6, 9).Value);
+            Assert.Contains(Manager.ParameterVersionValue, pe => pe.Assortment == 0 && pe.No == 4);
+        }
+
+        [Fact]
+        public void FactoryResetRestoresTheDefaults()
+        {
+            Entry(6, 7).Value = 999;
+            Assert.True(Manager.Send());
+
+            byte error;
+            Assert.True(Manager.SetDefaultValue(true, out error));
+            Assert.True(Manager.LoadFromServoDriver());
+
+            Assert.Equal(270, Entry(6, 7).Value);
+        }
+
+        [Fact]
+        public void AFileValueOutOfRangeIsFlaggedSoItIsNotSent()
+        {
+            Entry(6, 9).Value = 25000;
+            Manager.Save(this.file);
+
+            Manager.LoadFromFactorySetting();
+            Assert.True(Manager.LoadFromFile(this.file));
+
+            Assert.Equal(2, Manager.FormFileSign);
+        }
+    }
+}
