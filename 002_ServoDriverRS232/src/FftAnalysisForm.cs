@@ -1,6 +1,6 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using DevComponents.DotNetBar;
 using ServoDriverRS232.Properties;
 
@@ -12,7 +12,7 @@ namespace ServoDriverRS232
     public class FftAnalysisForm : Office2007Form
     {
         #region Define Control
-        private PanelEx panelSpectrum;
+        private Chart chartSpectrum;
         private ButtonX btnReceive;
         #endregion
 
@@ -26,19 +26,21 @@ namespace ServoDriverRS232
 
         private void InitializeComponent()
         {
-            this.panelSpectrum = new DevComponents.DotNetBar.PanelEx();
+            this.chartSpectrum = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.btnReceive = new DevComponents.DotNetBar.ButtonX();
+            ((System.ComponentModel.ISupportInitialize)(this.chartSpectrum)).BeginInit();
             this.SuspendLayout();
             // 
-            // panelSpectrum
+            // chartSpectrum
             // 
-            this.panelSpectrum.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.panelSpectrum.BackColor = System.Drawing.Color.White;
-            this.panelSpectrum.Location = new System.Drawing.Point(8, 8);
-            this.panelSpectrum.Name = "panelSpectrum";
-            this.panelSpectrum.Size = new System.Drawing.Size(704, 330);
-            this.panelSpectrum.Paint += new System.Windows.Forms.PaintEventHandler(this.panelSpectrum_Paint);
-            this.panelSpectrum.Resize += new System.EventHandler(this.panelSpectrum_Resize);
+            this.chartSpectrum.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.chartSpectrum.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea());
+            this.chartSpectrum.Location = new System.Drawing.Point(8, 8);
+            this.chartSpectrum.Name = "chartSpectrum";
+            this.chartSpectrum.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series());
+            this.chartSpectrum.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
+            this.chartSpectrum.Series[0].Color = System.Drawing.Color.Blue;
+            this.chartSpectrum.Size = new System.Drawing.Size(704, 330);
             // 
             // btnReceive
             // 
@@ -53,11 +55,12 @@ namespace ServoDriverRS232
             // FftAnalysisForm
             // 
             this.ClientSize = new System.Drawing.Size(720, 380);
-            this.Controls.Add(this.panelSpectrum);
+            this.Controls.Add(this.chartSpectrum);
             this.Controls.Add(this.btnReceive);
             this.Name = "FftAnalysisForm";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FftAnalysisForm_FormClosed);
             this.Load += new System.EventHandler(this.FftAnalysisForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.chartSpectrum)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -79,7 +82,7 @@ namespace ServoDriverRS232
         }
 
         /// <summary>
-        /// 读取 FFT 数据并重画频谱
+        /// 读取 FFT 数据并画出频谱：第 i 个数据的频率为 i * FreqMax / FftDataLength，横轴从 FreqMin 到 FreqMax
         /// </summary>
         private void ReceiveFft()
         {
@@ -87,53 +90,21 @@ namespace ServoDriverRS232
             {
                 MessBoxPCRForm.MessageBoxExShow(Resources.TestParameter_DataReadFailed, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            this.panelSpectrum.Invalidate();
-        }
-
-        private void panelSpectrum_Resize(object sender, EventArgs e)
-        {
-            this.panelSpectrum.Invalidate();
-        }
-
-        /// <summary>
-        /// 画频谱：第 i 个数据的频率为 i * FreqMax / FftDataLength，横轴从 FreqMin 到 FreqMax，纵轴到范围内的最大值
-        /// </summary>
-        private void panelSpectrum_Paint(object sender, PaintEventArgs e)
-        {
-            int[] data = Kernel.Instance.FftManagement.FftData;
-            const int length = FftAnalysisManager.FftDataLength;
-            const double freqMin = FftAnalysisManager.FreqMin;
-            const double freqMax = FftAnalysisManager.FreqMax;
-            Rectangle area = new Rectangle(60, 10, this.panelSpectrum.Width - 100, this.panelSpectrum.Height - 40);
-            if (area.Width <= 0 || area.Height <= 0)
-            {
-                return;
-            }
-            int first = (int)Math.Ceiling(freqMin * length / freqMax);
+            DataPointCollection points = this.chartSpectrum.Series[0].Points;
+            points.Clear();
             int max = 1;
-            for (int i = first; i < length; i++)
+            for (int i = 0; i < FftAnalysisManager.FftDataLength; i++)
             {
-                max = Math.Max(max, data[i]);
+                double frequency = i * (double)FftAnalysisManager.FreqMax / FftAnalysisManager.FftDataLength;
+                if (frequency >= FftAnalysisManager.FreqMin)
+                {
+                    points.AddXY(frequency, Kernel.Instance.FftManagement.FftData[i]);
+                    max = Math.Max(max, Kernel.Instance.FftManagement.FftData[i]);
+                }
             }
-            PointF[] points = new PointF[length - first];
-            for (int i = first; i < length; i++)
-            {
-                double frequency = i * freqMax / length;
-                points[i - first] = new PointF((float)(area.Left + (frequency - freqMin) * area.Width / (freqMax - freqMin)),
-                                               (float)(area.Bottom - (double)data[i] * area.Height / max));
-            }
-            e.Graphics.DrawRectangle(Pens.Gray, area);
-            e.Graphics.DrawLines(Pens.Blue, points);
-            // 横轴刻度 (Hz)，纵轴标出最大值
-            for (double frequency = 0; frequency <= freqMax; frequency += 500)
-            {
-                double tick = Math.Max(frequency, freqMin);
-                int x = (int)(area.Left + (tick - freqMin) * area.Width / (freqMax - freqMin));
-                e.Graphics.DrawLine(Pens.Gray, x, area.Bottom, x, area.Bottom + 4);
-                TextRenderer.DrawText(e.Graphics, tick + " Hz", this.Font, new Point(x - 20, area.Bottom + 6), Color.Black);
-            }
-            TextRenderer.DrawText(e.Graphics, max.ToString(), this.Font, new Point(4, area.Top), Color.Black);
-            TextRenderer.DrawText(e.Graphics, "0", this.Font, new Point(4, area.Bottom - 12), Color.Black);
+            ChartHelper chartHelper = new ChartHelper(this.chartSpectrum);
+            chartHelper.SetRangeAxisX(FftAnalysisManager.FreqMin, FftAnalysisManager.FreqMax);
+            chartHelper.SetRangeAxisY(0, max);
         }
 
         /// <summary>
