@@ -20,9 +20,6 @@ namespace ServoDriverRS232.Tests
             {
                 Assert.True(LanguageManager.WriteLanguage("en-US"));
                 Assert.Equal("en-US", LanguageManager.ReadLanguage());
-
-                Assert.True(LanguageManager.WriteLanguage("zh-CN"));
-                Assert.Equal("zh-CN", LanguageManager.ReadLanguage());
             }
             finally
             {

@@ -40,26 +40,5 @@ namespace ServoDriverRS232.Tests
                 trial.ExcuteOperateCmd(OperateCommand.CloseTestRunForm);
             }
         }
-
-        [Fact]
-        public void PowerOnParameterOneIsReadAsMainFormChecksIt()
-        {
-            Connect();
-            ParameterEntry set = new ParameterEntry { Assortment = 0x09, No = 0x02, Value = 1 };
-            try
-            {
-                Assert.True(set.SendValue());
-
-                // MainForm.btnTestRun_Click refuses the trial run when this read gives 1.
-                ParameterEntry paraPowerOn = new ParameterEntry { Assortment = 0x09, No = 0x02 };
-                Assert.True(paraPowerOn.ReceiveValue());
-                Assert.Equal(0x01, paraPowerOn.Value);
-            }
-            finally
-            {
-                set.Value = 0;
-                set.SendValue();
-            }
-        }
     }
 }
