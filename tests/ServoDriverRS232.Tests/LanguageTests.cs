@@ -12,6 +12,15 @@ namespace ServoDriverRS232.Tests
     {
         private static readonly string Ini = Path.Combine(Environment.CurrentDirectory, "melnonex.ini");
 
+        /// <summary>
+        /// The running program reads its language once; it is read here before any test writes the
+        /// file, so that other tests' background work never picks up a language written here.
+        /// </summary>
+        static LanguageTests()
+        {
+            Assert.NotEmpty(LanguageManager.CurrentLanguage);
+        }
+
         [Fact]
         public void TheChosenLanguageIsReadBackAfterARestart()
         {
