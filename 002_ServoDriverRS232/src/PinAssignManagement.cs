@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace ServoDriverRS232
@@ -147,26 +148,32 @@ namespace ServoDriverRS232
 
         private static InputSignal NewInputSignal(InputSignalNo no, string name, bool pos, bool speed, bool torque)
         {
-            InputSignal signal = new InputSignal();
-            signal.OrgValue = (int)no;
-            signal.Sign = no == InputSignalNo.INVALID ? name : no.ToString().Replace('_', '-');
-            signal.Name = name;
-            signal.SupportPosMode = pos;
-            signal.SupportSpeedMode = speed;
-            signal.SupportTorqueMode = torque;
+            return NewSignal<InputSignal>(no, (int)no, name, pos, speed, torque);
+        }
+
+        /// <summary>
+        /// Output signals start as A contact.
+        /// </summary>
+        private static OutputSignal NewOutputSignal(OutputSignalNo no, string name, bool pos, bool speed, bool torque)
+        {
+            OutputSignal signal = NewSignal<OutputSignal>(no, (int)no, name, pos, speed, torque);
+            signal.ALogical = true;
             return signal;
         }
 
-        private static OutputSignal NewOutputSignal(OutputSignalNo no, string name, bool pos, bool speed, bool torque)
+        /// <summary>
+        /// A signal whose code is the enum value and whose sign is the enum name, e.g. SRV_ON gives "SRV-ON";
+        /// the invalid signal (code 0) shows its name.
+        /// </summary>
+        private static T NewSignal<T>(Enum no, int code, string name, bool pos, bool speed, bool torque) where T : IoSignal, new()
         {
-            OutputSignal signal = new OutputSignal();
-            signal.OrgValue = (int)no;
-            signal.Sign = no == OutputSignalNo.INVALID ? name : no.ToString().Replace('_', '-');
+            T signal = new T();
+            signal.OrgValue = code;
+            signal.Sign = code == IoSignal.InvalidValue ? name : no.ToString().Replace('_', '-');
             signal.Name = name;
             signal.SupportPosMode = pos;
             signal.SupportSpeedMode = speed;
             signal.SupportTorqueMode = torque;
-            signal.ALogical = true;
             return signal;
         }
         #endregion
