@@ -161,7 +161,10 @@ namespace ServoDriverRS232
             grid.Rows.Clear();
             foreach (AlarmRecord record in records)
             {
-                grid.Rows.Add(record.AlarmNumber, record.ErrorNumber, record.Name, record.Reason, record.Solve);
+                int row = grid.Rows.Add(record.AlarmNumber, record.ErrorNumber, record.Name, record.Reason, record.Solve);
+                // Mono keeps auto-sized rows one line tall, so a row gets a line's height for each line of its text.
+                int lines = Math.Max(record.Reason.Split('\n').Length, record.Solve.Split('\n').Length);
+                grid.Rows[row].Height = Math.Max(grid.Rows[row].Height, lines * (grid.Font.Height + 4));
             }
         }
 

@@ -218,13 +218,13 @@ namespace ServoDriverRS232
                 // interval.
                 int eraseDelay = timerCount * progressTimer.Interval;
                 int eraseInterval = 100000;
-                // The expected erase time depends on the file type: index 0 (DSP) 20 s, index 1
+                // The expected erase time depends on the file type: index 1 (DSP) 20 s, index 2
                 // (FPGA) 10 s, otherwise 100 s. Erasing fills 0–20% of the bar.
-                if (cmbFileType.SelectedIndex == 0)
+                if (cmbFileType.SelectedIndex == 1)
                 {
                     eraseInterval = 20000;
                 }
-                else if (cmbFileType.SelectedIndex == 1)
+                else if (cmbFileType.SelectedIndex == 2)
                 {
                     eraseInterval = 10000;
                 }

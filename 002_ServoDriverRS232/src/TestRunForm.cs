@@ -493,7 +493,7 @@ namespace ServoDriverRS232
                             // is raised to 60; 50 gives 100.
                             int val_function = int.Parse(item.Value) * 2;
                             if (val_function < 60) { val_function = 60; }
-                            dgvFunction.Rows[0].Cells["FunctionValue"].Value = val_function;
+                            dgvFunction.Rows[0].Cells["FunctionValue"].Value = val_function.ToString();
                             // Column index 2 is FunctionValue. The handler is called by hand
                             // because setting the cell in code does not raise CellEndEdit, so
                             // without this call the derived value would never be sent.

@@ -48,7 +48,7 @@ namespace ServoDriverRS232
         /// </summary>
         private static readonly object channelLock = new object();
         private static IntPtr handle = IntPtr.Zero;
-        private static int openIndex;
+        private static int openIndex = 1;
 
         #endregion
 
@@ -68,13 +68,14 @@ namespace ServoDriverRS232
 
         /// <summary>
         /// 打开驱动器
-        /// Opens device index (1-based). If that device is already open it stays open; another
-        /// open device is closed first.
+        /// Opens device index (1-based); 0 opens the device opened last (device 1 before any). If
+        /// that device is already open it stays open; another open device is closed first.
         /// </summary>
-        public static bool Open(int index = 1)
+        public static bool Open(int index = 0)
         {
             lock (channelLock)
             {
+                index = index == 0 ? openIndex : index;
                 if (handle != IntPtr.Zero && openIndex == index)
                 {
                     return true;

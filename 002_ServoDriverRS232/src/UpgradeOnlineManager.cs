@@ -30,7 +30,7 @@ namespace ServoDriverRS232
             {
                 return HardwareUpdateStatus.InvalidFile;
             }
-            // The link is closed after each image, so a second image (FPGA after DSP) opens it again.
+            // The link is closed after each image, so a second image (FPGA after DSP) opens the same device again.
             if (!USBCommunicate.IsOpen && !USBCommunicate.Open())
             {
                 return HardwareUpdateStatus.InvalidChanel;

@@ -1,4 +1,6 @@
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using ServoDriverRS232;
 using Xunit;
 
@@ -38,6 +40,27 @@ namespace ServoDriverRS232.Tests
             {
                 trial.ExcuteTrialCmd(TrialRunCommand.CloseServo);
                 trial.ExcuteOperateCmd(OperateCommand.CloseTestRunForm);
+            }
+        }
+
+        [Fact]
+        public void TestRunFormSetsFunction1ToTwiceTheJogSpeed()
+        {
+            Connect();
+            TestRunForm form = new TestRunForm();
+            try
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)typeof(TestRunForm).GetField("dgvPrjData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                grid.Rows[0].Cells["Value"].Value = "300";
+                typeof(TestRunForm).GetMethod("dgvPrjData_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(2, 0) });
+
+                Assert.Equal("600", TestRunSettingReader.GetInstance().FunctionDataItems[0].Value);
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }
