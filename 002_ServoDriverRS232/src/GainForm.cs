@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -54,6 +55,7 @@ namespace ServoDriverRS232
             this.dgvFilter.Columns.Add("colFrequency", Resources.GainForm_Frequency);
             this.dgvFilter.Columns.Add("colWidth", Resources.GainForm_Width);
             this.dgvFilter.Columns.Add("colDepth", Resources.GainForm_Depth);
+            this.dgvFilter.Columns["colNumber"].ReadOnly = true;
             foreach (BaseParamSetting setting in this.gainManager.GainMetaData.ListBaseParamSetting)
             {
                 this.cmbRigidity.Items.Add(setting.Rigidity);
@@ -116,7 +118,6 @@ namespace ServoDriverRS232
             this.dgvFilter.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvFilter.Location = new System.Drawing.Point(8, 210);
             this.dgvFilter.Name = "dgvFilter";
-            this.dgvFilter.ReadOnly = true;
             this.dgvFilter.RowHeadersVisible = false;
             this.dgvFilter.Size = new System.Drawing.Size(624, 130);
             // 
@@ -215,11 +216,47 @@ namespace ServoDriverRS232
         }
 
         /// <summary>
-        /// 把修改过的设定值检查范围后写入驱动器，然后重新读回
+        /// 滤波器一行的频率、宽度、深度；不是整数或修改的值超出参数范围时提示并返回 null
+        /// </summary>
+        private int[] ReadFilterRow(int index)
+        {
+            FilterSetting filter = this.gainManager.FilterData[index];
+            ParameterEntry[] entries = { filter.FrequencyParam, filter.WidthParam, filter.DepthParam };
+            int[] values = new int[entries.Length];
+            for (int i = 0; i < entries.Length; i++)
+            {
+                string name = filter.Number + " " + this.dgvFilter.Columns[i + 1].HeaderText;
+                if (!int.TryParse(Convert.ToString(this.dgvFilter.Rows[index].Cells[i + 1].Value), out values[i]))
+                {
+                    MessBoxPCRForm.MessageBoxExShow(name + ": " + Resources.TestParameter_IntegerValue, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return null;
+                }
+                if (values[i] != entries[i].Value && (values[i] < entries[i].Min || values[i] > entries[i].Max))
+                {
+                    MessBoxPCRForm.MessageBoxExShow(name + ": " + Resources.GainForm_ValueBeyondRequire + entries[i].Range, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return null;
+                }
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// 把修改过的设定值和滤波器检查范围后写入驱动器，然后重新读回；滤波器的值有误时什么都不写
         /// </summary>
         private void btnSetting_Click(object sender, EventArgs e)
         {
             this.dgvGain.EndEdit();
+            this.dgvFilter.EndEdit();
+            List<int[]> filterValues = new List<int[]>();
+            for (int index = 0; index < this.dgvFilter.Rows.Count; index++)
+            {
+                int[] values = this.ReadFilterRow(index);
+                if (values == null)
+                {
+                    return;
+                }
+                filterValues.Add(values);
+            }
             foreach (DataGridViewRow row in this.dgvGain.Rows)
             {
                 GainCharacter gain = (GainCharacter)row.Tag;
@@ -243,6 +280,23 @@ namespace ServoDriverRS232
                 if (!entry.SendValue())
                 {
                     MessBoxPCRForm.MessageBoxExShow(gain.LoadCharacter + Resources.GainForm_WriteFailure, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    break;
+                }
+            }
+            for (int index = 0; index < filterValues.Count; index++)
+            {
+                FilterSetting filter = this.gainManager.FilterData[index];
+                int[] values = filterValues[index];
+                if (values[0] == filter.Frequency && values[1] == filter.Width && values[2] == filter.Depth)
+                {
+                    continue;
+                }
+                filter.Frequency = values[0];
+                filter.Width = values[1];
+                filter.Depth = values[2];
+                if (!filter.Send())
+                {
+                    MessBoxPCRForm.MessageBoxExShow(filter.Number + Resources.GainForm_WriteFailure, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
                 }
             }

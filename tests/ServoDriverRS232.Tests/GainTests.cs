@@ -59,6 +59,34 @@ namespace ServoDriverRS232.Tests
         }
 
         [Fact]
+        public void GainFormWritesAChangedNotchFilter()
+        {
+            Connect();
+            GainForm form = new GainForm();
+            try
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)form.Controls["dgvFilter"];
+                grid.Rows[2].Cells["colWidth"].Value = "1300";
+                grid.Rows[2].Cells["colDepth"].Value = "1100";
+                ((Button)form.Controls["btnSetting"]).PerformClick();
+
+                // Filter 3 is Pr2.07 (mode), Pr2.08 (high) and Pr2.09 (low).
+                ParameterEntry high = new ParameterEntry { Assortment = 2, No = 8 };
+                ParameterEntry low = new ParameterEntry { Assortment = 2, No = 9 };
+                Assert.True(high.ReceiveValue() && low.ReceiveValue());
+                Assert.Equal(new[] { 1300, 1100 }, new[] { high.Value, low.Value });
+                Assert.Equal("1300", Convert.ToString(grid.Rows[2].Cells["colWidth"].Value));
+            }
+            finally
+            {
+                form.Close();
+                new ParameterEntry { Assortment = 2, No = 8, Value = 5000 }.SendValue();
+                new ParameterEntry { Assortment = 2, No = 9, Value = 5000 }.SendValue();
+            }
+        }
+
+        [Fact]
         public void FftAnalysisManagerUpdateFillsFftData()
         {
             Connect();
