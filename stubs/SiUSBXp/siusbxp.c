@@ -3,13 +3,13 @@
  * "SiUSBXp.dll" when it lies next to the program). It implements only the SI_ functions that
  * USBCommunicate calls, with the USBXpress signatures (status int, SI_SUCCESS 0, opaque handles).
  *
- * Behind the library sits a simulated servo drive and the machine-detection fixture board: every
- * opened device talks to the same simulated rig of this process. Each SI_Write is one request
+ * Behind the library sits a simulated servo drive: every opened device talks to the same
+ * simulated drive of this process. Each SI_Write is one request
  * frame [N][axis][cmd][N bytes][checksum]; a frame whose length byte is not (bytes written - 4),
  * whose bytes do not add to 0 mod 256, or whose command or N is unknown gets no reply (the read
  * times out). Otherwise the reply [M][0][cmd][M-1 bytes][error][checksum] is queued for SI_Read.
- * The drive keeps what is written (parameters, address map, outputs, masks, axis address, serial
- * numbers, trial-run settings), reports 720 hours left on the registration read 0x61, simulates
+ * The drive keeps what is written (parameters, address map, outputs, axis address, trial-run
+ * settings), reports 720 hours left on the registration read 0x61, simulates
  * a jog (speed ramp, position), waveform capture and an
  * FFT spectrum with a resonance, and always refuses registration (error bit 7). Firmware frames
  * 0x20 take flash time: the first frame of an image (after an open or for the other chip) erases
@@ -56,12 +56,12 @@ static pthread_cond_t cond = PTHREAD_COND_INITIALIZER;
 static Dev dev[MAX_DEV];
 static DWORD read_timeout = 1000;
 static Param par[256][256];
-static Map amap, board;
+static Map amap;
 
 static struct {
     int ready, boot;
     char env_alarm[16], env_model[16];
-    uint8_t alarm[2], hist[14][2], mask[12];
+    uint8_t alarm[2], hist[14][2];
     int32_t axis;
     uint16_t make; int16_t date, number; char dname[20];
     int16_t myear, mnumber; uint8_t mmonth; char mname[20];
@@ -72,8 +72,6 @@ static struct {
     int32_t trp[16]; int servo, moving, paused, ranging; double t0, p0, v0, vt, acc, saved_vt, stop_at; int stop_dir;
     /* waveform: up to 4 slots (address, part 0 = 16 bit, 1 = low half, 2 = high half) */
     int wrun, wslots; double wnext, wperiod; int32_t saddr[4]; int spart[4], sact[4];
-    /* fixture board */
-    uint8_t relay[8], dc_on, port[2], run_dir; int16_t dcv, dci, run_speed;
 } S;
 
 /* request reader and reply payload of the frame being handled (under mtx) */
@@ -227,7 +225,6 @@ static int spectrum(int bin)   /* 1024 bins over 0..4000 Hz: floor + resonance, 
 }
 
 static int phys_out(void) { return S.force_en ? (uint16_t)S.force_mask : 0; }
-static int phys_in(void) { return (S.port[0] == 0) << 6 | (S.port[1] == 0) << 7; }
 static int ctrl_mode(void) { return prm(0, 1)->val; }
 static int status_bits(void) { double v = actual_speed(now); return v > 0.5 ? 0x04 : v < -0.5 ? 0x08 : 0; }
 static int32_t logic_out(void) { return S.alarm[0] != 0; }   /* bit 0 ALM */
@@ -243,33 +240,14 @@ static int h_axis_get(void) { p32(S.axis); return 0; }
 static int h_axis_set(void) { S.axis = g32(); return 0; }
 static int h_drive(void) { p16(S.make); p16(S.date); p16(S.number); pstr(S.dname, 20); return 0; }
 static int h_motor(void) { p16(S.myear); p8(S.mmonth); p16(S.mnumber); pstr(S.mname, 20); return 0; }
-static int h_mask_set(void) { memcpy(S.mask, rq, 12); return 0; }
-static int h_mask_get(void) { pstr((const char *)S.mask, 12); return 0; }
 static int h_register(void) { return 0x80; }   /* licence check: never accepted */
 /* registration info 0x61: an unregistered drive with 720 hours left and no company code */
 static int h_reg_info(void) { p16(720); pstr("\0\0\0\0\0\0\0", 8); return 0; }
-
-static int h_motor_sn(void)
-{
-    S.myear = g8(); S.mmonth = g8(); S.mnumber = g16();
-    memset(S.mname, 0, 20);
-    memcpy(S.mname, rq + 21, 12);   /* after 8 Int16 values and the pole pairs byte */
-    return 0;
-}
-
-static int h_drive_sn(void)
-{
-    S.make = g16(); S.date = g16(); S.number = g16();
-    memset(S.dname, 0, 20);
-    memcpy(S.dname, rq + 6, 16);
-    return 0;
-}
 
 static int h_status(void) { p8(ctrl_mode()); p8(status_bits()); return 0; }
 static int h_pulses(void) { p32(position()); return 0; }
 static int h_speed(void) { p16(rnd(actual_speed(now))); return 0; }
 static int h_torque(void) { p16(rnd(current_cmd(now))); return 0; }
-static int h_inputs(void) { p32(0); p16(phys_in()); return 0; }
 static int h_outputs(void) { p32(logic_out()); p16(phys_out()); p16(0); return 0; }
 static int h_force(void) { S.force_en = g8(); S.force_mask = g16(); return 0; }
 static int h_analog(void) { p16(500); p16(500); return 0; }
@@ -334,12 +312,11 @@ static int h_upgrade(void) { int flag = g8(); busy = flag != S.upg_flag ? 1.5 : 
 
 static int h_prm_read(void) { int c = g8(); p32(prm(c, g8())->val); return 0; }
 static int h_prm_write(void) { int c = g8(), n = g8(); prm_set(c, n, g32()); return 0; }
-static int h_addr_read(void) { int t = g8(); int32_t *v = map_at(&amap, g32()); p32(v ? typed(t, *v) : 0); return 0; }
 static int h_addr_write(void) { int t = g8(); int32_t a = g32(); map_set(&amap, a, typed(t, g32())); return 0; }
 
-static int h_prm_props(void)   /* 0x67 one, 0x77 eight: Cat, No, Value, Min, Max, Property */
+static int h_prm_props(void)   /* 0x77: eight times Cat, No, Value, Min, Max, Property */
 {
-    for (int i = 0; i < (cmd == 0x67 ? 1 : 8); i++) {
+    for (int i = 0; i < 8; i++) {
         int c = g8(), n = g8();
         Param *p = prm(c, n);
         p8(c); p8(n); p32(p->val); p32(p->min); p32(p->max); p16(p->prop);
@@ -415,51 +392,26 @@ static int h_history(void) { pstr((const char *)S.hist, 28); return 0; }
 static int h_history_clear(void) { memset(S.hist, 0, sizeof S.hist); return 0; }
 static int h_alarm_clear(void) { S.alarm[0] = S.alarm[1] = 0; return 0; }
 
-static int h_board(void)
-{
-    int write = g8();
-    int32_t item = g32(), val = g32(), *v;
-    if (write) map_set(&board, item, val);
-    v = map_at(&board, item);
-    p32(item); p32(v ? *v : 0);
-    return 0;
-}
-
-static int h_relay(void) { int n = g8(); S.relay[n & 7] = g8(); return 0; }
-static int h_dc_switch(void) { S.dc_on = g8(); return 0; }
-static int h_dc_set(void) { S.dcv = g16(); S.dci = g16(); return 0; }
-static int h_dc_read(void) { p16(S.dcv); p16(S.dci); return 0; }
-static int h_run(void) { S.run_dir = g8(); S.run_speed = g16(); return 0; }
-static int h_port(void) { int n = g8(); S.port[n & 1] = g8(); return 0; }
-static int h_port_in(void) { p8(phys_out()); return 0; }   /* the board reads the drive's outputs */
-
 /* command, request N, reply M (payload + error byte), handler (NULL: plain acknowledgement) */
 static const struct { uint8_t cmd, n, m; int (*h)(void); } table[] = {
     { 0x10, 0, 7, h_version },    { 0x20, 194, 1, h_upgrade },  { 0x40, 0, 5, h_axis_get },
     { 0x50, 0, 27, h_drive },     { 0x60, 0, 26, h_motor },
-    { 0x01, 12, 1, h_mask_set },  { 0x11, 0, 13, h_mask_get },  { 0x21, 37, 1, h_motor_sn },
-    { 0x31, 22, 1, h_drive_sn },  { 0x41, 20, 1, h_register },  { 0x51, 4, 1, h_axis_set },
-    { 0x61, 0, 11, h_reg_info },
-    { 0x71, 1, 1, NULL },         { 0x81, 4, 1, NULL },         { 0x91, 4, 1, NULL },
+    { 0x41, 20, 1, h_register },  { 0x51, 4, 1, h_axis_set },   { 0x61, 0, 11, h_reg_info },
     { 0x02, 0, 3, h_status },     { 0x12, 0, 5, h_pulses },     { 0x22, 0, 5, h_pulses },
     { 0x32, 0, 9, NULL },         { 0x42, 0, 3, h_speed },      { 0x52, 0, 3, h_torque },
-    { 0x62, 0, 9, NULL },         { 0x72, 0, 7, h_inputs },     { 0x82, 0, 9, h_outputs },
+    { 0x62, 0, 9, NULL },         { 0x72, 0, 7, NULL },         { 0x82, 0, 9, h_outputs },
     { 0x92, 3, 1, h_force },      { 0xA2, 0, 15, h_state_io },  { 0xB2, 0, 5, h_analog },
     { 0xC2, 0, 11, NULL },        { 0xD2, 0, 11, NULL },        { 0xE2, 0, 9, h_pulse_sum },
     { 0x03, 5, 1, h_tr_param },   { 0x13, 0, 14, h_tr_state },  { 0x23, 1, 1, h_tr_cmd },
     { 0x33, 1, 1, h_tr_open },    { 0x04, 2, 5, h_gain },       { 0x14, 0, 5, h_freq },
     { 0x24, 5, 107, h_fft },      { 0x05, 1, 2, h_encoder },    { 0x06, 1, 2, h_adjust },
     { 0x07, 2, 5, h_prm_read },   { 0x17, 6, 1, h_prm_write },  { 0x27, 0, 1, NULL },
-    { 0x37, 5, 5, h_addr_read },  { 0x47, 9, 1, h_addr_write }, { 0x57, 2, 5, h_prm_read },
-    { 0x67, 2, 17, h_prm_props }, { 0x77, 16, 129, h_prm_props }, { 0x87, 48, 17, h_prm_wmulti },
+    { 0x47, 9, 1, h_addr_write }, { 0x57, 2, 5, h_prm_read },
+    { 0x77, 16, 129, h_prm_props }, { 0x87, 48, 17, h_prm_wmulti },
     { 0x97, 1, 1, h_defaults },   { 0xA7, 32, 97, h_prm_rmulti }, { 0xB7, 32, 97, h_prm_rmulti },
     { 0x08, 22, 1, h_wave_ctl },  { 0x18, 0, 205, h_wave_data }, { 0x28, 25, 1, NULL },
     { 0x09, 0, 3, h_alarm },      { 0x29, 0, 29, h_history },   { 0x39, 0, 1, h_history_clear },
-    { 0x49, 0, 1, h_alarm_clear }, { 0xB9, 0, 1, NULL },
-    { 0x0F, 9, 9, h_board },      { 0x1F, 2, 1, h_relay },      { 0x2F, 1, 1, h_dc_switch },
-    { 0x3F, 4, 1, h_dc_set },     { 0x4F, 0, 1, NULL },         { 0x5F, 0, 5, h_dc_read },
-    { 0x6F, 3, 1, h_run },        { 0x7F, 3, 1, h_port },       { 0x8F, 1, 2, h_port_in },
-    { 0x9F, 1, 1, NULL },
+    { 0x49, 0, 1, h_alarm_clear },
 };
 
 static void init_rig(void)
@@ -479,7 +431,6 @@ static void init_rig(void)
     memcpy(S.dname, "WSDV2R820PAA", 12);
     S.myear = 24; S.mmonth = 1; S.mnumber = 1;
     memcpy(S.mname, "SIM-MOTOR-400W", 14);
-    S.port[0] = S.port[1] = 1;   /* fixture outputs idle high */
     S.ready = 1;
 }
 
