@@ -8,7 +8,7 @@ namespace ServoDriverRS232
 {
     /// <summary>
     /// 管脚分配：列出输入/输出管脚在位置、速度、转矩模式下的信号。
-    /// 双击输入管脚打开输入引脚配置；双击输出管脚的某个模式切换 A/B 连接。修改后写入驱动器并重新读取
+    /// 双击输入管脚打开输入引脚配置；双击输出管脚的某个模式选择信号及其 A/B 连接。修改后写入驱动器并重新读取
     /// </summary>
     public class PinAssignForm : Office2007Form
     {
@@ -138,7 +138,7 @@ namespace ServoDriverRS232
         }
 
         /// <summary>
-        /// 输出管脚：切换所点模式信号的 A/B 连接，写入驱动器并重新读取
+        /// 输出管脚：在所点模式可用的信号及其 A/B 连接中选择一项
         /// </summary>
         private void dgvOutputPin_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -147,13 +147,41 @@ namespace ServoDriverRS232
                 return;
             }
             OutputPinEntry entry = this.pinAssignMg.OutputPinEntries[e.RowIndex];
-            OutputSignal[] signals = { entry.PositionModeSignal, entry.SpeedModeSignal, entry.TorqueModeSignal };
-            OutputSignal signal = signals[e.ColumnIndex - 1];
-            if (signal == null || signal.IsIllegal || signal.OrgValue == IoSignal.InvalidValue)
+            if (entry.PositionModeSignal == null)
             {
                 return;
             }
-            signal.ALogical = !signal.ALogical;
+            int mode = e.ColumnIndex - 1;
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (OutputSignal item in this.pinAssignMg.OutputPinList)
+            {
+                bool[] support = { item.SupportPosMode, item.SupportSpeedMode, item.SupportTorqueMode };
+                if (!support[mode])
+                {
+                    continue;
+                }
+                string[] contacts = item.OrgValue == IoSignal.InvalidValue ? new string[] { "" }
+                    : new string[] { Resources.CommonInputPinEntry_AConnect, Resources.CommonInputPinEntry_BConnect };
+                for (int i = 0; i < contacts.Length; i++)
+                {
+                    OutputSignal signal = item.ShallowCopy();
+                    signal.ALogical = i == 0;
+                    menu.Items.Add(signal.ToString() + contacts[i]).Click += delegate { this.WriteOutputSignal(entry, mode, signal); };
+                }
+            }
+            menu.Show(Cursor.Position);
+        }
+
+        /// <summary>
+        /// 把选中的信号放入输出管脚的该模式，写入驱动器并重新读取
+        /// </summary>
+        private void WriteOutputSignal(OutputPinEntry entry, int mode, OutputSignal signal)
+        {
+            OutputSignal[] signals = { entry.PositionModeSignal, entry.SpeedModeSignal, entry.TorqueModeSignal };
+            signals[mode] = signal;
+            entry.PositionModeSignal = signals[0];
+            entry.SpeedModeSignal = signals[1];
+            entry.TorqueModeSignal = signals[2];
             if (!entry.WriteConfigData(this.pinAssignMg.OutputPinList))
             {
                 MessageBoxEx.Show(this, Resources.ParameterForm_SetParaFailure, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -55,6 +55,27 @@ namespace ServoDriverRS232.Tests
         }
 
         [Fact]
+        public void AnOutputPinTakesASignalAndItsContactPerMode()
+        {
+            Connect();
+            MonitorTests.SetPinParameter(12, 0);
+            PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
+            Assert.True(pins.ReadConfigData());
+
+            // SO3 is stored inverted on this drive type: the contact chosen is still the contact read back.
+            OutputPinEntry so3 = pins.OutputPinEntries[2];
+            so3.PositionModeSignal = pins.OutputPinList.Single(d => d.Sign == "S-RDY").ShallowCopy();
+            so3.TorqueModeSignal = pins.OutputPinList.Single(d => d.Sign == "WARN1").ShallowCopy();
+            so3.TorqueModeSignal.ALogical = false;
+            Assert.True(so3.WriteConfigData(pins.OutputPinList));
+
+            OutputPinEntry readBack = new PinAssignManagement().OutputPinEntries[2];
+            Assert.Equal(("S-RDY", true), (readBack.PositionModeSignal.Sign, readBack.PositionModeSignal.ALogical));
+            Assert.Equal(IoSignal.InvalidValue, readBack.SpeedModeSignal.OrgValue);
+            Assert.Equal(("WARN1", false), (readBack.TorqueModeSignal.Sign, readBack.TorqueModeSignal.ALogical));
+        }
+
+        [Fact]
         public void ASignalHeldByAnotherPinIsRefused()
         {
             Connect();
