@@ -1,10 +1,16 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ServoDriverRS232;
+using ServoDriverRS232.Properties;
 using Xunit;
 
 namespace ServoDriverRS232.Tests
 {
     /// <summary>
-    /// Connect and disconnect through USBConnectManager against the stand-in drive.
+    /// Connect and disconnect through USBConnectManager against the stand-in drive, and the program's exit.
     /// </summary>
     public class ConnectTests : DriveTest
     {
@@ -47,6 +53,23 @@ namespace ServoDriverRS232.Tests
 
             Assert.False(USBConnectManager.GetInstance().ConnectionTest(2));
             Assert.False(USBCommunicate.IsOpen);
+        }
+
+        [Fact]
+        public void ClosingTheProgramDisconnectsAndLogsIt()
+        {
+            Connect();
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "System" + DateTime.Now.ToString("yyyyMMdd") + ".Log");
+
+            using (var form = new MainForm())
+            {
+                // A shutdown closes without the confirmation a user's close asks for.
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new FormClosingEventArgs(CloseReason.WindowsShutDown, false) });
+            }
+
+            Assert.False(USBConnectManager.GetInstance().ConnectStatus);
+            Assert.EndsWith("MainForm, " + Resources.MainForm_ProgramClose, File.ReadLines(log).Last());
         }
     }
 }

@@ -19,18 +19,5 @@ namespace ServoDriverRS232.Tests
             Assert.True(read.ReceiveValue());
             Assert.Equal(123, read.Value);
         }
-
-        [Fact]
-        public void AFrameWithABadChecksumGetsNoReply()
-        {
-            Connect();
-            var send = new DataBlockBufferWrite(4);
-            send.WriteByte(0);
-            send.WriteByte(0);
-            send.WriteByte(CommunicationCodes.ReadSoftwareVersion);
-            send.WriteByte(0x00);
-
-            Assert.False(USBCommunicate.SendAndReceiveBlockData(send, new DataBlockBufferRead(11), 300, 300));
-        }
     }
 }

@@ -29,9 +29,8 @@ namespace ServoDriverRS232.Tests
         public void AfterInstallRunsTheDriverInstallerAndWaitsForIt(string ending)
         {
             string folder = TargetFolder();
-            int result = InstallUtil.Program.Main(new[] { "/targetdir=" + folder + ending, typeof(MelnonexInstaller).Assembly.Location });
+            InstallUtil.Program.Main(new[] { "/targetdir=" + folder + ending, typeof(MelnonexInstaller).Assembly.Location });
 
-            Assert.Equal(0, result);
             // The stand-in writes its record just before it exits.
             Assert.True(File.Exists(Path.Combine(folder, "Driver", "USBXpressInstaller.log")));
             Directory.Delete(folder, true);

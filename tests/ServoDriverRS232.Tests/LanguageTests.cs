@@ -1,12 +1,16 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using ServoDriverRS232;
 using Xunit;
 
 namespace ServoDriverRS232.Tests
 {
     /// <summary>
-    /// The language choice LanguageForm writes to melnonex.ini and the program reads at its next start.
+    /// The language choice LanguageForm writes to melnonex.ini and the program reads at its next start,
+    /// and the manual Help opens for the language.
     /// </summary>
     public class LanguageTests : DriveTest
     {
@@ -48,6 +52,34 @@ namespace ServoDriverRS232.Tests
             finally
             {
                 Restore(saved);
+            }
+        }
+
+        [Fact]
+        public void HelpHandsTheManualOfTheLanguageToXdgOpen()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "help-" + Guid.NewGuid().ToString("N"));
+            string opened = Path.Combine(folder, "opened");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(folder, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+            try
+            {
+                using (var form = new MainForm())
+                {
+                    typeof(MainForm).GetMethod("buttonHelp_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+
+                // The tests run in the program's default language, Chinese.
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(opened) && new FileInfo(opened).Length > 0, 5000));
+                Assert.Equal(Path.Combine(StartupSettings.Help, "melnoNex操作手册.pdf"), File.ReadAllText(opened).TrimEnd());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(folder, true);
             }
         }
 

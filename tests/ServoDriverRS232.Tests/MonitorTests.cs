@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using ServoDriverRS232;
 using Xunit;
 
@@ -10,19 +11,27 @@ namespace ServoDriverRS232.Tests
     public class MonitorTests : DriveTest
     {
         [Fact]
-        public void UpdateShowsThePinsWithTheSignalsAssignedToThem()
+        public void SpeedAndFeedbackPulsesFollowAJog()
         {
             Connect();
-            SetPinParameter(0, 0x030303);   // SI1: SRV-ON in every mode
-            SetPinParameter(11, 0x020202);  // SO2: S-RDY in every mode
-
             var monitor = new MonitorManager();
-
             Assert.True(monitor.Update());
-            Assert.Equal(10, monitor.pinAssignMg.InputPinEntries.Count);
-            Assert.Equal("SRV-ON", monitor.pinAssignMg.InputPinEntries[0].PinName);
-            Assert.Equal("伺服启动", monitor.pinAssignMg.InputPinEntries[0].InputSignalName);
-            Assert.Equal("S-RDY", monitor.pinAssignMg.OutputPinEntries[1].PinName);
+            int start = int.Parse(monitor.monitorParameter.ListPulse.Single(p => p.NO == 2).PulseValue);
+            TrialRunManager trial = Kernel.Instance.TrialRunManagement;
+            try
+            {
+                TrialRunTests.Jog(trial);
+                Thread.Sleep(300);
+
+                Assert.True(monitor.Update());
+                // The stand-in's motor turns with a ripple of 2 rpm.
+                Assert.InRange(int.Parse(monitor.monitorParameter.ListInterStatus.Single(s => s.NO == 2).StatusValue), 98, 102);
+                Assert.True(int.Parse(monitor.monitorParameter.ListPulse.Single(p => p.NO == 2).PulseValue) > start);
+            }
+            finally
+            {
+                TrialRunTests.EndJog(trial);
+            }
         }
 
         [Fact]
@@ -38,15 +47,6 @@ namespace ServoDriverRS232.Tests
             Assert.True(monitor.ForcedOutputDisable());
             Assert.True(monitor.Update());
             Assert.DoesNotContain(monitor.pinAssignMg.OutputPinEntries, d => d.Value);
-        }
-
-        /// <summary>
-        /// Writes a pin-assignment parameter Pr4.no straight to the drive.
-        /// </summary>
-        internal static void SetPinParameter(int no, int value)
-        {
-            var parameter = new ParameterEntry { Assortment = 4, No = no, Value = value };
-            Assert.True(parameter.SendValue());
         }
     }
 }

@@ -16,9 +16,9 @@ namespace ServoDriverRS232.Tests
         public void ReadingTheAssignmentDecodesEachModeAndItsContact()
         {
             Connect();
-            MonitorTests.SetPinParameter(2, 0x83 | 0x11 << 8 | 0xD3 << 16);   // SI3
-            MonitorTests.SetPinParameter(11, 0x02);                         // SO2
-            MonitorTests.SetPinParameter(12, 0x02);                         // SO3
+            SetPinParameter(2, 0x83 | 0x11 << 8 | 0xD3 << 16);   // SI3
+            SetPinParameter(11, 0x02);                         // SO2
+            SetPinParameter(12, 0x02);                         // SO3
 
             PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
             Assert.True(pins.ReadConfigData());
@@ -38,7 +38,7 @@ namespace ServoDriverRS232.Tests
         public void AChangedInputPinIsWrittenAndReadBack()
         {
             Connect();
-            MonitorTests.SetPinParameter(4, 0);
+            SetPinParameter(4, 0);
             PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
             Assert.True(pins.ReadConfigData());
 
@@ -58,8 +58,8 @@ namespace ServoDriverRS232.Tests
         public void ASignalHeldByAnotherPinIsRefused()
         {
             Connect();
-            MonitorTests.SetPinParameter(0, 0x03);   // SI1: SRV-ON in position mode
-            MonitorTests.SetPinParameter(1, 0);
+            SetPinParameter(0, 0x03);   // SI1: SRV-ON in position mode
+            SetPinParameter(1, 0);
             PinAssignManagement pins = Kernel.Instance.PinAssignManagement;
             Assert.True(pins.ReadConfigData());
             pins.SelectedInputPin = pins.InputPinEntries[1];
@@ -86,6 +86,15 @@ namespace ServoDriverRS232.Tests
                     form.Close();
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes a pin-assignment parameter Pr4.no straight to the drive.
+        /// </summary>
+        internal static void SetPinParameter(int no, int value)
+        {
+            var parameter = new ParameterEntry { Assortment = 4, No = no, Value = value };
+            Assert.True(parameter.SendValue());
         }
     }
 }

@@ -36,9 +36,28 @@ namespace ServoDriverRS232.Tests
             }
             finally
             {
-                trial.ExcuteTrialCmd(TrialRunCommand.CloseServo);
-                trial.ExcuteOperateCmd(OperateCommand.CloseTestRunForm);
+                EndJog(trial);
             }
+        }
+
+        /// <summary>
+        /// Opens the trial run and starts a jog at 100 rpm, as TestRunForm does; <see cref="EndJog"/> ends it.
+        /// </summary>
+        internal static void Jog(TrialRunManager trial)
+        {
+            Assert.True(trial.ExcuteOperateCmd(OperateCommand.OpenTestRunForm));
+            Assert.True(trial.SetupRunParameter((int)TrialRunParameter.SpeedInRange, 100));
+            Assert.True(trial.ExcuteTrialCmd(TrialRunCommand.OpenServo));
+            Assert.True(trial.ExcuteTrialCmd(TrialRunCommand.JogPositive));
+        }
+
+        /// <summary>
+        /// Disables the servo and closes the trial run, as TestRunForm does when it closes.
+        /// </summary>
+        internal static void EndJog(TrialRunManager trial)
+        {
+            trial.ExcuteTrialCmd(TrialRunCommand.CloseServo);
+            trial.ExcuteOperateCmd(OperateCommand.CloseTestRunForm);
         }
     }
 }
