@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using ServoDriverRS232;
+using ServoDriverRS232.Properties;
 using Xunit;
 
 namespace ServoDriverRS232.Tests
@@ -21,17 +25,30 @@ namespace ServoDriverRS232.Tests
             Assert.NotEmpty(LanguageManager.CurrentLanguage);
         }
 
+        /// <summary>
+        /// Each language LanguageForm offers is read back and, applied as Program.Main applies it,
+        /// gives the captions in its own texts.
+        /// </summary>
         [Fact]
         public void TheChosenLanguageIsReadBackAfterARestart()
         {
             string saved = File.Exists(Ini) ? File.ReadAllText(Ini) : null;
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
             try
             {
-                Assert.True(LanguageManager.WriteLanguage("en-US"));
-                Assert.Equal("en-US", LanguageManager.ReadLanguage());
+                HashSet<string> captions = new HashSet<string>();
+                foreach (string lang in new[] { "zh-CN", "zh-Hant", "en-US" })
+                {
+                    Assert.True(LanguageManager.WriteLanguage(lang));
+                    Assert.Equal(lang, LanguageManager.ReadLanguage());
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(LanguageManager.ReadLanguage());
+                    captions.Add(Resources.MainForm_Parameter);
+                }
+                Assert.Equal(3, captions.Count);
             }
             finally
             {
+                Thread.CurrentThread.CurrentUICulture = culture;
                 Restore(saved);
             }
         }
