@@ -143,8 +143,8 @@ namespace ServoDriverRS232
                 case 2:
                     this.rdoParameterOneLoadFormFile.Checked = true;
                     this.btnGroupOneOpenFile.Enabled = true;
-                    // SelectOptionOne is written below as the FileParas text, a ':' and the path.
-                    // The first 4 characters are cut off to get the path back. A stored string
+                    // SelectOptionOne is written below as the FileParas text followed directly by
+                    // the path. The first 4 characters are cut off to get the path back. A stored string
                     // shorter than 4 characters makes Substring throw. The field is cleared after
                     // being read, so the path is restored only once.
                     this.txtGroupOneOpenFile.Text = Kernel.Instance.ParameterContrast.SelectOptionOne.Substring(4, Kernel.Instance.ParameterContrast.SelectOptionOne.Length - 4);
@@ -308,7 +308,7 @@ namespace ServoDriverRS232
                                             return;
                                         }
                                         ParametricContrastResultsForm.SelectOneString = Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas + ":" + this.txtGroupOneOpenFile.Text;
-                                        Kernel.Instance.ParameterContrast.SelectOptionOne = Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas + ":" + this.txtGroupOneOpenFile.Text;
+                                        Kernel.Instance.ParameterContrast.SelectOptionOne = Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas + this.txtGroupOneOpenFile.Text;
                                         break;
                                     }
                                 // Any code other than 1 or 2 for group one stops here, before
