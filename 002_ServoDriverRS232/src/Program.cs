@@ -24,6 +24,7 @@ namespace ServoDriverRS232
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // 语言在创建任何窗体之前生效，LanguageForm 修改后重启程序
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(LanguageManager.CurrentLanguage);
+            CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
