@@ -289,7 +289,7 @@ namespace ServoDriverRS232
             double bootVer = 0.07;
             try
             {
-                bootVer = double.Parse(this.labelBootVer.Text);
+                bootVer = double.Parse(this.labelBootVer.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -482,6 +482,10 @@ namespace ServoDriverRS232
         private void bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             string message;
+            if (e.Error != null)
+            {
+                this.updateResult = HardwareUpdateStatus.Failed;
+            }
             switch (this.updateResult)
             {
                 case HardwareUpdateStatus.InvalidFile:
@@ -508,15 +512,16 @@ namespace ServoDriverRS232
             this.progressTimer.Enabled = false;
             lbUpgradeStatus.Text = message;
             // When both DSP and FPGA are chosen, the DSP pass ends here and the FPGA pass starts
-            // at once. The flag is cleared first so the FPGA completion takes the else branch,
-            // restores the controls and deletes the hex files.
-            if (isContinueUpdate)
+            // at once if the DSP pass succeeded. The flag is cleared first so the FPGA completion
+            // takes the else branch, restores the controls and deletes the hex files.
+            if (isContinueUpdate && this.updateResult == HardwareUpdateStatus.Success)
             {
                 this.isContinueUpdate = false;
                 this.UpdateFpga();
             }
             else
             {
+                this.isContinueUpdate = false;
                 this.EnableControl(true);
                 try
                 {
@@ -587,7 +592,7 @@ namespace ServoDriverRS232
         {
             double aimPro = 0.0;//目标占的比例
             this.timerCount++;
-            if (Kernel.Instance.UpgradeHardware.UpdateGrade == HwUpdateGrade.Idle)
+            if (Kernel.Instance.UpgradeHardware.UpdateGrade == HwUpdateGrade.Idle || Kernel.Instance.UpgradeHardware.UpdateGrade == HwUpdateGrade.Start)
             {
                 progressBar1.Value = this.progressBar1.Minimum;
             }
@@ -630,7 +635,7 @@ namespace ServoDriverRS232
             }
             else
             {
-                // Any stage other than Idle, Erasing or FileSending is treated as finished: the
+                // Any stage other than Idle, Start, Erasing or FileSending is treated as finished: the
                 // bar is set to full, the tick count is reset for the next file, and the timer
                 // stops itself.
                 aimPro = 1.0;
@@ -673,7 +678,7 @@ namespace ServoDriverRS232
             double bootVer = 0.07;
             try
             {
-                bootVer = double.Parse(this.labelBootVer.Text);
+                bootVer = double.Parse(this.labelBootVer.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
