@@ -246,21 +246,21 @@ namespace ServoDriverRS232
             Condition.Count = wdl.Count;
             Condition.Enable = wdl.Enable;
             // FirstOrDefault returns null when the saved value no longer appears in the sheet.
-            // That null replaces the default chosen in the constructor, and the same applies to
+            // Then the default chosen in the constructor is kept, and the same applies to
             // each lookup below.
-            Condition.TriggerPosition = TriggerPositionSelection.FirstOrDefault(d => d.Value == wdl.TriggerPosition);
-            Condition.SingleTrigger = SingleTriggerSelection.FirstOrDefault(d => d.Value == wdl.SingleTrigger);
-            Condition.TriggerConditions = TriggerConditionSelection.FirstOrDefault(d => d.Value == wdl.TriggerConditions);
+            Condition.TriggerPosition = TriggerPositionSelection.FirstOrDefault(d => d.Value == wdl.TriggerPosition) ?? Condition.TriggerPosition;
+            Condition.SingleTrigger = SingleTriggerSelection.FirstOrDefault(d => d.Value == wdl.SingleTrigger) ?? Condition.SingleTrigger;
+            Condition.TriggerConditions = TriggerConditionSelection.FirstOrDefault(d => d.Value == wdl.TriggerConditions) ?? Condition.TriggerConditions;
             // The lookup is by address, and it runs after the addresses above were restored from
-            // the file. If no signal has the saved address, WaveformA becomes null.
-            Condition.WaveformA = FactoryCollection.FirstOrDefault(d => d.Address == wdl.AddressA);
-            Condition.FilterA = FilterSelection.FirstOrDefault(d => d.Value == wdl.FilterA);
+            // the file. If no signal has the saved address, WaveformA keeps its default.
+            Condition.WaveformA = FactoryCollection.FirstOrDefault(d => d.Address == wdl.AddressA) ?? Condition.WaveformA;
+            Condition.FilterA = FilterSelection.FirstOrDefault(d => d.Value == wdl.FilterA) ?? Condition.FilterA;
             Condition.TriggerLevelA = wdl.TriggerLevelA;
-            Condition.SlopeA = SlopeSelection.FirstOrDefault(d => d.Value == wdl.SlopeA);
-            Condition.WaveformB = FactoryCollection.FirstOrDefault(d => d.Address == wdl.AddressB);
-            Condition.FilterB = FilterSelection.FirstOrDefault(d => d.Value == wdl.FilterB);
+            Condition.SlopeA = SlopeSelection.FirstOrDefault(d => d.Value == wdl.SlopeA) ?? Condition.SlopeA;
+            Condition.WaveformB = FactoryCollection.FirstOrDefault(d => d.Address == wdl.AddressB) ?? Condition.WaveformB;
+            Condition.FilterB = FilterSelection.FirstOrDefault(d => d.Value == wdl.FilterB) ?? Condition.FilterB;
             Condition.TriggerLevelB = wdl.TriggerLevelB;
-            Condition.SlopeB = SlopeSelection.FirstOrDefault(d => d.Value == wdl.SlopeB);
+            Condition.SlopeB = SlopeSelection.FirstOrDefault(d => d.Value == wdl.SlopeB) ?? Condition.SlopeB;
 
         }
 
