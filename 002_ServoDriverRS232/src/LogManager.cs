@@ -96,7 +96,7 @@ namespace ServoDriverRS232
                     // starting with "##" are parsed.
                     sw.WriteLine();
                     // Fields are joined with ", " and split on ',' when read, so a comma inside
-                    // the module or message breaks the read-back.
+                    // the module breaks the read-back.
                     sw.WriteLine("##" + l.ID+ ", " + l.Level + ", " + l.GenerateTime + ", " + l.ModelName + ", " + l.MessageContent);
                     sw.Close();
                 }
@@ -121,7 +121,7 @@ namespace ServoDriverRS232
                 List<Log> listLog = new List<Log>();
                 // FileShare.ReadWrite lets the file be read while it is open for appending.
                 FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                using (StreamReader sReader = new StreamReader(fileStream, Encoding.Default))
+                using (StreamReader sReader = new StreamReader(fileStream, Encoding.UTF8))
                 {
                     //读取每一行
                     string strLine = string.Empty;
@@ -130,7 +130,7 @@ namespace ServoDriverRS232
                         strLine = sReader.ReadLine();
                         if (strLine.Length >= 5 && string.Compare(strLine.Substring(0, 2),"##")==0)
                         {
-                            string[] strParams = strLine.Substring(2,strLine.Length-2).Split(',');//每行可能包含多个字段
+                            string[] strParams = strLine.Substring(2,strLine.Length-2).Split(new char[] { ',' }, 5);//每行可能包含多个字段
                             Log tmpLog=new Log();
                             tmpLog.ID = Convert.ToInt32(strParams[0]);
                             tmpLog.Level = (LogLevel)Enum.Parse(typeof(LogLevel), strParams[1]);
