@@ -484,6 +484,9 @@ namespace ServoDriverRS232
             // This method uses the connect manager rather than USBCommunicate.Open and Close.
             // Tests 2 to 7 disconnect through it.
             USBConnectManager.GetInstance().DisConnect();
+            //断开直流电源
+            powerSwitchBlock.OperateCommand = (byte)SwitchOperate.Open;//断开
+            bRet &= powerSwitchBlock.Update();
             //断开KR2
             dataBlock.RelayNum = 2;
             dataBlock.OperateCommand = (byte)SwitchOperate.Open;
