@@ -134,7 +134,7 @@ namespace ServoDriverRS232
         {
             this.btnUpgrade.Enabled = true;
             string strUpdateResult = "";
-            switch (this.updateResult)
+            switch (e.Error != null ? UpgradeOnlineManager.HardwareUpdateStatus.Failed : this.updateResult)
             {
                 case UpgradeOnlineManager.HardwareUpdateStatus.InvalidFile:
                     strUpdateResult = Properties.Resources.UpgradeHardwareForm_FileInvalid;
@@ -208,7 +208,7 @@ namespace ServoDriverRS232
         {
             double percent = 0;
             timerCount++;
-            if (Kernel.Instance.UpgradeHardware.UpdateGrade == UpgradeOnlineManager.HwUpdateGrade.None)
+            if (Kernel.Instance.UpgradeHardware.UpdateGrade == UpgradeOnlineManager.HwUpdateGrade.None || Kernel.Instance.UpgradeHardware.UpdateGrade == UpgradeOnlineManager.HwUpdateGrade.Start)
             {
                 progressBar1.Value = progressBar1.Minimum;
             }
