@@ -351,9 +351,8 @@ namespace ServoDriverRS232
 			{
 				IExcelDataReader excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
 				// With this setting the reader treats the first row of a sheet as column names.
-				// The extra Read calls still advance past rows before the data loop begins.
+				// Each Read* method still reads past the heading row before its data loop begins.
 				excelReader.IsFirstRowAsColumnNames = true;
-				excelReader.Read();
 				// A do/while loop ensures the first sheet is examined before NextResult moves on.
 				// NextResult returns false after the last sheet.
 				do
