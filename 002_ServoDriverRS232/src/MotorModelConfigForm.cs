@@ -1293,15 +1293,15 @@ namespace ServoDriverRS232
 
         private void comboBoxMotorNum_TextChanged(object sender, EventArgs e)
         {
-            // Only the last character is checked, so one typed non-digit is removed. Setting Text
-            // again raises this handler a second time, which then sees the shortened text. Text
-            // pasted with a non-digit elsewhere would reach int.Parse below.
+            // Every non-digit is removed, whether typed or pasted. Setting Text again raises this
+            // handler a second time, which then sees the digits-only text, so only digits reach
+            // int.Parse below.
             char[] sqs = comboBoxMotorNum.Text.ToCharArray();
             if (sqs.Length > 0)
             {
-                if (sqs[sqs.Length - 1] < '0' || sqs[sqs.Length - 1] > '9')
+                if (sqs.Any(c => c < '0' || c > '9'))
                 {
-                    comboBoxMotorNum.Text = comboBoxMotorNum.Text.Substring(0, sqs.Length - 1);
+                    comboBoxMotorNum.Text = new string(sqs.Where(c => c >= '0' && c <= '9').ToArray());
                 }
             }
 
@@ -1331,9 +1331,9 @@ namespace ServoDriverRS232
             char[] sqs = txtBoxDrvMakeNum.Text.ToCharArray();
             if (sqs.Length > 0)
             {
-                if (sqs[sqs.Length - 1] < '0' || sqs[sqs.Length - 1] > '9')
+                if (sqs.Any(c => c < '0' || c > '9'))
                 {
-                    txtBoxDrvMakeNum.Text = txtBoxDrvMakeNum.Text.Substring(0, sqs.Length - 1);
+                    txtBoxDrvMakeNum.Text = new string(sqs.Where(c => c >= '0' && c <= '9').ToArray());
                 }
             }
 
@@ -1368,9 +1368,9 @@ namespace ServoDriverRS232
             char[] sqs = textBoxDrvDate.Text.ToCharArray();
             if (sqs.Length > 0)
             {
-                if (sqs[sqs.Length - 1] < '0' || sqs[sqs.Length - 1] > '9')
+                if (sqs.Any(c => c < '0' || c > '9'))
                 {
-                    textBoxDrvDate.Text = textBoxDrvDate.Text.Substring(0, sqs.Length - 1);
+                    textBoxDrvDate.Text = new string(sqs.Where(c => c >= '0' && c <= '9').ToArray());
                 }
             }
 
@@ -1401,9 +1401,9 @@ namespace ServoDriverRS232
             char[] sqs = txtBoxDrvNum.Text.ToCharArray();
             if (sqs.Length > 0)
             {
-                if (sqs[sqs.Length - 1] < '0' || sqs[sqs.Length - 1] > '9')
+                if (sqs.Any(c => c < '0' || c > '9'))
                 {
-                    txtBoxDrvNum.Text = txtBoxDrvNum.Text.Substring(0, sqs.Length - 1);
+                    txtBoxDrvNum.Text = new string(sqs.Where(c => c >= '0' && c <= '9').ToArray());
                 }
             }
 
