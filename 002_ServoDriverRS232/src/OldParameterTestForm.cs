@@ -712,10 +712,10 @@ namespace ServoDriverRS232
                 {
                     points.RemoveRange(0, 500);
                 }
-                // The max and min are taken before the count test below. An empty channel makes
-                // Max throw.
-                int max = points.Max(d => d.Original);
-                int min = points.Min(d => d.Original);
+                // The max and min are taken before the count test below. An empty channel gives
+                // 0 for both.
+                int max = points.Count > 0 ? points.Max(d => d.Original) : 0;
+                int min = points.Count > 0 ? points.Min(d => d.Original) : 0;
                 // Channels whose name contains "指令" are the command waveforms; they are left out
                 // of the pass test.
                 if (!item.Name.Contains("指令"))
@@ -851,7 +851,7 @@ namespace ServoDriverRS232
         private void btnSopTest_Click(object sender, EventArgs e)
         {
             UserEstop = true;
-            btnStartTest.Enabled = true;
+            btnStartTest.Enabled = !IsBusyRunning;
         }
         #region 一些定制
         /// <summary>
@@ -1031,7 +1031,7 @@ namespace ServoDriverRS232
         {
             // Pressing Enter in the production-number box with exactly 13 characters runs the same
             // validation and start as the Start button.
-            if ((keyData == Keys.Enter) && txtMotorCode.Focused && txtMotorCode.Text.Trim().Length == 13)
+            if ((keyData == Keys.Enter) && txtMotorCode.Focused && txtMotorCode.Text.Trim().Length == 13 && !IsBusyRunning)
             {
                 Regex regex = new Regex("[0-9]{13}$");
                 if (!regex.IsMatch(txtMotorCode.Text.Trim()))
