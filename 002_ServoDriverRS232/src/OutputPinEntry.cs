@@ -254,8 +254,8 @@ namespace ServoDriverRS232
         /// <returns>调用是否成功</returns>
         public bool WriteConfigData(List<OutputSignal> list)
         {
-            // Reverses the inversion applied on read. This changes the in-memory flags, so calling
-            // it twice without a read in between leaves them inverted.
+            // Reverses the inversion applied on read while packing; the in-memory flags are
+            // restored before sending.
             if ((this.PinName == "SO1" && LanguageManager.CurrentServoType == "M2") ||
                 (this.PinName == "SO3" && LanguageManager.CurrentServoType != "M2"))
             {
@@ -268,6 +268,13 @@ namespace ServoDriverRS232
             this.ParameterData.Value = this.PositionModeSignal.SigValue +
                 (this.SpeedModeSignal.SigValue << 8) +
                 (this.TorqueModeSignal.SigValue << 16);
+            if ((this.PinName == "SO1" && LanguageManager.CurrentServoType == "M2") ||
+                (this.PinName == "SO3" && LanguageManager.CurrentServoType != "M2"))
+            {
+                this.PositionModeSignal.ALogical = !this.PositionModeSignal.ALogical;
+                this.SpeedModeSignal.ALogical = !this.SpeedModeSignal.ALogical;
+                this.TorqueModeSignal.ALogical = !this.TorqueModeSignal.ALogical;
+            }
             return this.ParameterData.SendValue();
         }
 
