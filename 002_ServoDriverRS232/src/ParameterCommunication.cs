@@ -224,6 +224,10 @@ namespace ServoDriverRS232
                 return false;
             }
 
+            while (items.Count < wmpdb.CategoryNoValue.Length)
+            {
+                items.Add(items.Last());
+            }
             int i = 0;
             // Fills the fixed-size request one slot per pass and sends only when every slot is
             // full. With 8 slots and 19 entries, it sends 8, then 8, then the last 3 plus 5
@@ -298,6 +302,10 @@ namespace ServoDriverRS232
             if (paramentries.Count == 0)
             {
                 return false;
+            }
+            while (paramentries.Count < rmppd.CategoryNo.Length)
+            {
+                paramentries.Add(paramentries.Last());
             }
             int i = 0;
             while (paramentries.Count > 0)
@@ -382,6 +390,10 @@ namespace ServoDriverRS232
             {
                 return false;
             }
+            while (paramentries.Count < rmpedb.CategoryNo.Length)
+            {
+                paramentries.Add(paramentries.Last());
+            }
             int i = 0;
             while (paramentries.Count > 0)
             {
@@ -448,6 +460,10 @@ namespace ServoDriverRS232
             if (paramentries.Count == 0)
             {
                 return false;
+            }
+            while (paramentries.Count < rmpddb.CategoryNo.Length)
+            {
+                paramentries.Add(paramentries.Last());
             }
             int i = 0;
             while (paramentries.Count > 0)
