@@ -106,7 +106,7 @@ namespace ServoDriverRS232
                 // DTD processing is prohibited and no resolver is set, so the file cannot pull in
                 // external entities.
                 XmlSerializer xs = new XmlSerializer(typeof(SystemParameterDt));
-                using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(fs, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit, XmlResolver = null }))
                 {
                     SystemParameterDt dt = new SystemParameterDt();
