@@ -291,7 +291,7 @@ namespace ServoDriverRS232
             try
             {
                 var xs = new XmlSerializer(typeof (SystemParameterDt));
-                using (var fs = new FileStream(fileName, FileMode.Open))
+                using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     var parameters = new SystemParameterDt();
                     parameters = xs.Deserialize(fs) as SystemParameterDt;
