@@ -45,13 +45,21 @@ namespace ServoDriverRS232
             // Voltage is read before current, so the two Int16 fields must stay in this order to
             // match the reply layout.
             this.ReadVoltage = bufferRead.ReadInt16();
-            // ErrorCode is not assigned here, so it keeps whatever value it held before this
-            // reply.
             this.ReadCurrent = bufferRead.ReadInt16();
 
             // The base handler runs only after both fields are read, so it sees the buffer
             // positioned past the four bytes taken here.
             return base.OnReceiverCommand(bufferRead);
+        }
+
+        /// <summary>
+        /// The fifth byte of the reply is the error byte that DataBlock2 reads after the payload;
+        /// it is kept as the board's fault code.
+        /// </summary>
+        protected override bool OnErrorCommand(byte errorCode)
+        {
+            this.ErrorCode = errorCode;
+            return base.OnErrorCommand(errorCode);
         }
     }
 }
