@@ -565,7 +565,9 @@ namespace ServoDriverRS232
             StatusKind tStatusKind = (StatusKind)bufferRead.ReadByte();
             this.ReadStatusKind = tStatusKind;
             // Bit 0 sets the torque-limit flag and bit 1 sets the DB-speed flag. Both flags are
-            // only ever set to true in this method.
+            // reset on every read.
+            this.IsTorqueLimit = false;
+            this.IsDBPermissibleSpeed = false;
             if ((byte)((byte)tStatusKind & 1) == 1)
             {
                 this.IsTorqueLimit = true;
