@@ -598,7 +598,8 @@ namespace ServoDriverRS232
             // The same "low~high" form is needed here, but no catch surrounds it, so a malformed
             // range throws out of the handler.
             string[] ranges = dgvFunction.Rows[e.RowIndex].Cells["FunctionRange"].Value.ToString().Split('~');
-            if (!CheckIsInt(val))
+            int parsedVal;
+            if (!CheckIsInt(val) || !int.TryParse(val, out parsedVal))
             {
                 DevComponents.DotNetBar.MessageBoxEx.UseSystemLocalizedString = true;
                 DevComponents.DotNetBar.MessageBoxEx.Show(this, Resources.TestRunForm_InputInteger, Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
