@@ -86,7 +86,7 @@ namespace ServoDriverRS232
         }
         private void CloseFeed()
         {
-            EnableControl(true);
+            EnableControl(false);
         }
         private void EnableControl(bool enable)
         {
@@ -311,7 +311,11 @@ namespace ServoDriverRS232
             //获取坐标轴位置信息
             GetPosition();
             //向伺服驱动发送设定参数
-            SendAllParameter();
+            if (!SendAllParameter())
+            {
+                MessageBoxEx.UseSystemLocalizedString = true;
+                MessageBoxEx.Show(this, ServoDriverRS232.Properties.Resources.TestRunForm_SentFailed, ServoDriverRS232.Properties.Resources.CommonNoticeTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             //设定按钮状态
             UpdateTrialrunButton();
 
