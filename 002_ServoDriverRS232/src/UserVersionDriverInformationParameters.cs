@@ -178,7 +178,12 @@ namespace ServoDriverRS232
                 newPe = new ParameterEntry();
                 // Each new entry is a clone of the factory entry, so only Value comes from peList.
                 newPe = (ParameterEntry)Kernel.Instance.ParameterManager.FactorySettingParameter.ParameterEntries.Find(d => d.Assortment == 11 && d.No == i).Clone();
-                newPe.Value = peList.Find(d => d.Assortment == 11 && d.No == i).Value;
+                ParameterEntry srcPe = peList.Find(d => d.Assortment == 11 && d.No == i);
+                if (srcPe == null)
+                {
+                    continue;
+                }
+                newPe.Value = srcPe.Value;
                 // The old entry is removed before the new one is added, so each number stays in
                 // the list only once.
                 Kernel.Instance.ParameterManager.SystemParameterData.ParameterEntries.Remove(oldPe);
