@@ -748,8 +748,11 @@ namespace ServoDriverRS232
             }
             catch (Exception ex)
             {
-                // Any failure in a tick is shown to the user, and the timer keeps running.
+                // Any failure in a tick is shown to the user. The timer pauses while the message
+                // is open and resumes afterwards if monitoring is still running.
+                timer1.Enabled = false;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                timer1.Enabled = Kernel.Instance.WaveManager.IsMonitor;
             }
             finally
             {
