@@ -232,6 +232,9 @@ namespace ServoDriverRS232
                 //停止条件,达到设置的采样个数后停止采集.( 此设置比较特殊，老驱动器内部如果未采样数据，会存入0x8000.因此每次都要先清零)
                 if (isall)
                 {
+                    // Clearing IsMonitor here makes later ticks return early, so the stop is
+                    // queued only once.
+                    this.IsMonitor = false;
                     // Stop is run asynchronously because it waits on isUpdating. That flag is only
                     // cleared after this method returns, so calling Stop inline would always wait
                     // out its full timeout.
@@ -240,8 +243,7 @@ namespace ServoDriverRS232
                                     Stop();
                                     OnStopCollect(true);
                             });
-                    // Update runs again on each tick until Stop stops the timer, so StopCollect
-                    // can be raised more than once.
+                    // Stop still runs because the timer remains enabled until it stops it.
                     action.BeginInvoke(null, null);
                 }
             }
