@@ -24,7 +24,7 @@ namespace ServoDriverRS232
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(WaveformFileFormat));
-                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     WaveformFileFormat waveformFile;
                     waveformFile = serializer.Deserialize(fs) as WaveformFileFormat;

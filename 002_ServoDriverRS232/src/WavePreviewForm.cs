@@ -82,7 +82,7 @@ namespace ServoDriverRS232
                 // Any read, parse or colour-conversion error below is logged, shown to the user,
                 // and reported as false.
                 XmlSerializer xmlSerial = new XmlSerializer(typeof(WaveformFileFormat));
-                using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     WaveformFileFormat fileFormat = xmlSerial.Deserialize(fs) as WaveformFileFormat;
 
