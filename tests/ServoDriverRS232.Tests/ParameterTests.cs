@@ -61,6 +61,26 @@ namespace ServoDriverRS232.Tests
         }
 
         [Fact]
+        public void FewerParametersThanABatchAreWrittenAndReadInOnePaddedBatch()
+        {
+            ParameterEntry[] few = { Entry(6, 7), Entry(6, 9) };
+            few[0].Value = 300;
+            few[1].Value = 500;
+            Assert.True(ParameterCommunication.SendAllParameterValue(few));
+
+            foreach (ParameterEntry pe in few)
+            {
+                pe.Value = pe.DefValue = pe.Max = 0;
+            }
+            Assert.True(ParameterCommunication.ReceiveAllParameterValue(few));
+            Assert.True(ParameterCommunication.ReceiveAllParameterDefValue(few));
+            Assert.True(ParameterCommunication.ReceiveAllParameterRangeAndAttr(few));
+
+            Assert.Equal(new[] { 300, 500, 270, 480 }, new[] { few[0].Value, few[1].Value, few[0].DefValue, few[1].DefValue });
+            Assert.All(few, pe => Assert.True(pe.Max > 0));
+        }
+
+        [Fact]
         public void ASavedPmFileLoadsBackAndMaySendAtOnce()
         {
             Entry(6, 9).Value = 777;
