@@ -209,7 +209,6 @@ namespace ServoDriverRS232
             // leaves the caller's array intact.
             List<ParameterEntry> receivedItems = parameterValues.ToList();
             List<ParameterEntry> items = new List<ParameterEntry>();
-            items.Clear();
 
             foreach (ParameterEntry entry in receivedItems)
             {

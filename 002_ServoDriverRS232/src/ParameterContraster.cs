@@ -109,11 +109,9 @@ namespace ServoDriverRS232
                 using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(fs, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit, XmlResolver = null }))
                 {
-                    SystemParameterDt dt = new SystemParameterDt();
-                    dt = xs.Deserialize(reader) as SystemParameterDt;
+                    SystemParameterDt dt = xs.Deserialize(reader) as SystemParameterDt;
 
                     List<ParameterEntry> pel = new List<ParameterEntry>();
-                    pel.Clear();
                     // Entries hidden from display or unused are skipped, as are SpecialUser
                     // entries unless the user is a Developer. A null ParameterEntries throws and
                     // is reported as a false return.
@@ -221,8 +219,7 @@ namespace ServoDriverRS232
 
                 if (needAdd)
                 {
-                    ParameterEntry pEntry = new ParameterEntry();
-                    pEntry = (ParameterEntry)pe.Clone();
+                    ParameterEntry pEntry = (ParameterEntry)pe.Clone();
                   
                     ParameterListLoadFactory.Add(pEntry);
                 }

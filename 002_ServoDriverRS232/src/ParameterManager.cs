@@ -293,8 +293,7 @@ namespace ServoDriverRS232
                 var xs = new XmlSerializer(typeof (SystemParameterDt));
                 using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
-                    var parameters = new SystemParameterDt();
-                    parameters = xs.Deserialize(fs) as SystemParameterDt;
+                    var parameters = xs.Deserialize(fs) as SystemParameterDt;
                     //save the production parameter that used
                     Kernel.Instance.ParameterManager.ProductParameterUsed.Clear();
 
@@ -702,8 +701,7 @@ namespace ServoDriverRS232
             // the conversion compares against an untouched snapshot.
             foreach (var pe1 in SystemParameterData.ParameterEntries)
             {
-                var pe = new ParameterEntry();
-                pe = (ParameterEntry)pe1.Clone();
+                var pe = (ParameterEntry)pe1.Clone();
                 oldList.Add(pe);
             }
             //load new version parameters
@@ -726,8 +724,7 @@ namespace ServoDriverRS232
                 SystemParameterData.ParameterEntries.Clear();
                 foreach (var pe in FactoryParameter)
                 {
-                    var temp = new ParameterEntry();
-                    temp = (ParameterEntry)pe.Clone();
+                    var temp = (ParameterEntry)pe.Clone();
                     SystemParameterData.ParameterEntries.Add(temp);
                 }
                 return true;

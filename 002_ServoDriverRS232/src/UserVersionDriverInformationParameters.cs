@@ -42,8 +42,7 @@ namespace ServoDriverRS232
                 // ParameterManager.LoadFromFile still holds the file open for writing when it calls this.
                 using (FileStream fstream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    SystemParameterDt sysParaData = new SystemParameterDt();
-                    sysParaData = ser.Deserialize(fstream) as SystemParameterDt;
+                    SystemParameterDt sysParaData = ser.Deserialize(fstream) as SystemParameterDt;
                     foreach (var item in sysParaData.ParameterEntries)
                     {
                         if (item.Assortment == 11)
@@ -175,7 +174,6 @@ namespace ServoDriverRS232
             for (int i = 0; i < count; i++)
             {
                 oldPe = Kernel.Instance.ParameterManager.SystemParameterData.ParameterEntries.Find(d => d.Assortment == 11 && d.No == i);
-                newPe = new ParameterEntry();
                 // Each new entry is a clone of the factory entry, so only Value comes from peList.
                 newPe = (ParameterEntry)Kernel.Instance.ParameterManager.FactorySettingParameter.ParameterEntries.Find(d => d.Assortment == 11 && d.No == i).Clone();
                 ParameterEntry srcPe = peList.Find(d => d.Assortment == 11 && d.No == i);
