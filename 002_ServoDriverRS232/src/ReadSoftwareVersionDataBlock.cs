@@ -568,24 +568,24 @@ namespace ServoDriverRS232
             // reset on every read.
             this.IsTorqueLimit = false;
             this.IsDBPermissibleSpeed = false;
-            if ((byte)((byte)tStatusKind & 1) == 1)
+            if ((tStatusKind & StatusKind.TorqueLimit) == StatusKind.TorqueLimit)
             {
                 this.IsTorqueLimit = true;
             }
-            if ((byte)((byte)tStatusKind & 2) == 2)
+            if ((tStatusKind & StatusKind.DBPermissibleSpeed) == StatusKind.DBPermissibleSpeed)
             {
                 this.IsDBPermissibleSpeed = true;
             }
             // The direction is reset on every read; it stays None when neither bit 2 nor bit 3 is
             // set.
             this.MotorDirection = Direction.None;
-            if ((byte)((byte)tStatusKind & 8) == 8)
+            if ((tStatusKind & StatusKind.MotorNegativeRotation) == StatusKind.MotorNegativeRotation)
             {
                 this.MotorDirection = Direction.Negative;
 
             }
             // Bit 2 is tested after bit 3, so if both bits are set the result is Positive.
-            if ((byte)((byte)tStatusKind & 4) == 4)
+            if ((tStatusKind & StatusKind.MotorPositiveRotation) == StatusKind.MotorPositiveRotation)
             {
                 this.MotorDirection = Direction.Positive;
             }
