@@ -93,7 +93,7 @@ namespace ServoDriverRS232
             this.Name = "LanguageForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "语言选择";
-            this.Load += new System.EventHandler(this.AboutForm_Load);
+            this.Load += new System.EventHandler(this.LanguageForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -108,7 +108,7 @@ namespace ServoDriverRS232
         /// <summary>
         /// Preselects the stored language. An unrecognized value leaves no button checked.
         /// </summary>
-        private void AboutForm_Load(object sender, EventArgs e)
+        private void LanguageForm_Load(object sender, EventArgs e)
         {
             currentLang = LanguageManager.CurrentLanguage;
             if(currentLang == "zh-CN")

@@ -538,9 +538,9 @@ namespace ServoDriverRS232
             this.Name = "OldParameterTestForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "老化测试";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AutoCombineTestForm_FormClosing);
-            this.Load += new System.EventHandler(this.MotorModelConfigForm_Load);
-            this.Shown += new System.EventHandler(this.AutoCombineTestForm_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OldParameterTestForm_FormClosing);
+            this.Load += new System.EventHandler(this.OldParameterTestForm_Load);
+            this.Shown += new System.EventHandler(this.OldParameterTestForm_Shown);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();

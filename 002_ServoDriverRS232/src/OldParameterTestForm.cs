@@ -42,7 +42,7 @@ namespace ServoDriverRS232
             InitializeComponent();            
         }
         #region 基础参数
-        private void MotorModelConfigForm_Load(object sender, EventArgs e)
+        private void OldParameterTestForm_Load(object sender, EventArgs e)
         {
             if (!USBCommunicate.IsOpen)
                 if (!USBCommunicate.Open())
@@ -945,7 +945,7 @@ namespace ServoDriverRS232
         }
         #endregion
         #region 界面
-        private void AutoCombineTestForm_Shown(object sender, EventArgs e)
+        private void OldParameterTestForm_Shown(object sender, EventArgs e)
         {           
             UpdateDriverSelection();
             ShowSelecedDriverInfo();
@@ -1003,7 +1003,7 @@ namespace ServoDriverRS232
             }
             return false;//测试版本与数据预期版本一致
         }        
-        private void AutoCombineTestForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void OldParameterTestForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is blocked while a jog or import is in progress, so the servo cannot be left
             // enabled with the port closed.
