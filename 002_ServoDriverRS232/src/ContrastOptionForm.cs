@@ -92,8 +92,10 @@ namespace ServoDriverRS232
 
         private void ContrastOptionForm_Load(object sender, EventArgs e)
         {
-            // Reset before this dialog runs so no earlier result counts for this round.
+            // Reset before this dialog runs so no earlier result counts for this round, also
+            // when the dialog is closed without OK or Cancel.
             ParametricContrastResultsForm.ReturnSign = false;
+            ContrastOptionForm.Allow = false;
             // Nonzero selectOne and selectTwo mean an earlier choice was stored, by GetSelection
             // or by the caller through the public fields. That choice is restored. Otherwise the
             // defaults below are applied.
@@ -144,10 +146,10 @@ namespace ServoDriverRS232
                     this.rdoParameterOneLoadFormFile.Checked = true;
                     this.btnGroupOneOpenFile.Enabled = true;
                     // SelectOptionOne is written below as the FileParas text followed directly by
-                    // the path. The first 4 characters are cut off to get the path back. A stored string
-                    // shorter than 4 characters makes Substring throw. The field is cleared after
-                    // being read, so the path is restored only once.
-                    this.txtGroupOneOpenFile.Text = Kernel.Instance.ParameterContrast.SelectOptionOne.Substring(4, Kernel.Instance.ParameterContrast.SelectOptionOne.Length - 4);
+                    // the path. That text is cut off to get the path back; a stored string shorter
+                    // than it makes Substring throw. The field is cleared after being read, so the
+                    // path is restored only once.
+                    this.txtGroupOneOpenFile.Text = Kernel.Instance.ParameterContrast.SelectOptionOne.Substring(Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas.Length);
                     Kernel.Instance.ParameterContrast.SelectOptionOne = string.Empty;
                     break;
             }
@@ -166,9 +168,9 @@ namespace ServoDriverRS232
                     this.rdoParameterTwoLoadFormFile.Checked = true;
                     this.btnGroupTwoOpenFile.Enabled = true;
                     // SelectOptionTwo is written below as the FileParas text followed directly by
-                    // the path, with no ':'. Here too exactly 4 leading characters are dropped,
-                    // and a string shorter than 4 throws. The field is cleared after being read.
-                    this.txtGroupTwoOpenFile.Text = Kernel.Instance.ParameterContrast.SelectOptionTwo.Substring(4, Kernel.Instance.ParameterContrast.SelectOptionTwo.Length - 4);
+                    // the path, with no ':'. Here too that text is dropped, and a shorter string
+                    // throws. The field is cleared after being read.
+                    this.txtGroupTwoOpenFile.Text = Kernel.Instance.ParameterContrast.SelectOptionTwo.Substring(Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas.Length);
                     Kernel.Instance.ParameterContrast.SelectOptionTwo = string.Empty;
                     break;
             }
@@ -357,8 +359,8 @@ namespace ServoDriverRS232
                                             return;
                                         }
                                         // Unlike group one, no ':' goes between the resource text
-                                        // and the path. SetSelect removes a fixed 4-character
-                                        // prefix from this string.
+                                        // and the path. SetSelect removes that resource text from
+                                        // this string.
                                         ParametricContrastResultsForm.SelectTwoString = Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas + this.txtGroupTwoOpenFile.Text;
                                         Kernel.Instance.ParameterContrast.SelectOptionTwo = Properties.Resources.CustomerGainForm_ContrastOptionForm_FileParas + this.txtGroupTwoOpenFile.Text;
                                         break;

@@ -217,7 +217,10 @@ namespace ServoDriverRS232
                 {
                     // The export time is stamped into the data just before saving.
                     Kernel.Instance.ParameterManager.SystemParameterData.DateTime = DateTime.Now;
-                    Kernel.Instance.ParameterManager.Save(ofd.FileName);
+                    if (!Kernel.Instance.ParameterManager.Save(ofd.FileName))
+                    {
+                        MessBoxPCRForm.MessageBoxExShow(Properties.Resources.LogicParameterManager_SaveFileFailed, Properties.Resources.CommonWarningTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                 }
             }
         }

@@ -452,7 +452,8 @@ namespace ServoDriverRS232
         /// <summary>
         /// Save the parameter to a xml file that you select;
         /// </summary>
-        public void Save(string fileName)
+        /// <returns>false when the file could not be written; the error is logged.</returns>
+        public bool Save(string fileName)
         {
             try
             {
@@ -481,11 +482,12 @@ namespace ServoDriverRS232
                 {
                     xs.Serialize(fs, sys);
                 }
-
+                return true;
             }
             catch (Exception ex)
             {
                 LogManager.WriteLog(LogLevel.Warning, "ParameterManager.Save", Properties.Resources.LogicParameterManager_SaveFileFailed + ":" + ex.Message);
+                return false;
             }
         }
 

@@ -1,7 +1,12 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using ServoDriverRS232;
+using ServoDriverRS232.Properties;
 using Xunit;
 
 namespace ServoDriverRS232.Tests
@@ -84,7 +89,8 @@ namespace ServoDriverRS232.Tests
         public void ASavedPmFileLoadsBackAndMaySendAtOnce()
         {
             Entry(6, 9).Value = 777;
-            Manager.Save(this.file);
+            Assert.False(Manager.Save(Path.Combine(this.file, "missing.pm")));
+            Assert.True(Manager.Save(this.file));
 
             Manager.LoadFromFactorySetting();
             Assert.True(Manager.LoadFromFile(this.file));
@@ -109,6 +115,34 @@ namespace ServoDriverRS232.Tests
             var row = new ParameterData();
             row.SetParameterData(contrast.ContrastResults.Single());
             Assert.Equal(new[] { 6, 9, 500, 480 }, new[] { row.Assortment, row.No, row.ValueOld, row.ValueNew });
+        }
+
+        /// <summary>
+        /// The compare options as ParameterForm reopens them after Back, with group two taken from a
+        /// file, then closed by the close box.
+        /// </summary>
+        [Fact]
+        public void ReopenedCompareOptionsShowTheStoredFileAndForgetAnEarlierResult()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            try
+            {
+                Kernel.Instance.ParameterContrast.SelectOptionTwo = Resources.CustomerGainForm_ContrastOptionForm_FileParas + this.file;
+                ContrastOptionForm.Allow = true;
+                using (var form = new ContrastOptionForm() { selectOne = 1, selectTwo = 3 })
+                {
+                    typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    var path = (Control)typeof(ContrastOptionForm).GetField("txtGroupTwoOpenFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(this.file, path.Text);
+                    form.Close();
+                }
+                Assert.False(ContrastOptionForm.Allow);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
 
         [Fact]
